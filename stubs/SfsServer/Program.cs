@@ -1,0 +1,1 @@
+namespace SfsServer { class Program { static void Main() { } } }
