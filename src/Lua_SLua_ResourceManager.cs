@@ -19,8 +19,8 @@ public class Lua_SLua_ResourceManager : LuaObject
 		try
 		{
 			SLua.ResourceManager self = (SLua.ResourceManager)checkSelf(l);
-			// The coroutine is handed back to Lua unstarted; the caller has to run it for
-			// extraction to happen.
+			// The coroutine is handed back to Lua unstarted; the caller has to run it for the
+			// manifest to load.
 			System.Collections.IEnumerator ret = self.Initialize();
 			pushValue(l, true);
 			pushValue(l, (object)ret);
@@ -94,7 +94,7 @@ public class Lua_SLua_ResourceManager : LuaObject
 			string assetName;
 			checkType(l, 3, out assetName);
 			LuaFunction callback;
-			// Taken as a raw LuaFunction; LoadPrefabLua instantiates the prefab before calling it.
+			// Taken as a raw LuaFunction; LoadPrefabLua calls it with the prefab, not a clone.
 			checkType(l, 4, out callback);
 			self.LoadPrefabLua(abName, assetName, callback);
 			pushValue(l, true);
@@ -147,8 +147,7 @@ public class Lua_SLua_ResourceManager : LuaObject
 			checkType(l, 4, out assetName);
 			LuaFunction callback;
 			checkType(l, 5, out callback);
-			// The clone is parented under parent with zero local position and unit scale before
-			// the callback runs.
+			// NGUITools.AddChild makes the clone under parent before the callback runs.
 			self.LoadPrefabToChildLua(parent, abName, assetName, callback);
 			pushValue(l, true);
 			return 1;
@@ -170,7 +169,7 @@ public class Lua_SLua_ResourceManager : LuaObject
 			checkType(l, 2, out url);
 			SLua.ResourceManager.DelegateTexture callback;
 			checkDelegate<SLua.ResourceManager.DelegateTexture>(l, 3, out callback);
-			// The url is used as given; LoadTexture below instead prefixes the texture directory.
+			// The url is used as given; LoadTexture below instead loads from a bundle.
 			self.LoadTextureUrl(url, callback);
 			pushValue(l, true);
 			return 1;
@@ -194,7 +193,8 @@ public class Lua_SLua_ResourceManager : LuaObject
 			checkType(l, 3, out name);
 			SLua.ResourceManager.DelegateTexture callback;
 			checkDelegate<SLua.ResourceManager.DelegateTexture>(l, 4, out callback);
-			// The path becomes the directory "<texture root>/path/", and name is appended to it.
+			// The path is the bundle name and name the texture in it; a cached texture is given at
+			// once.
 			self.LoadTexture(path, name, callback);
 			pushValue(l, true);
 			return 1;
@@ -286,7 +286,7 @@ public class Lua_SLua_ResourceManager : LuaObject
 			checkType(l, 2, out abName);
 			SLua.ResourceManager.DelegateByteArray callback;
 			checkDelegate<SLua.ResourceManager.DelegateByteArray>(l, 3, out callback);
-			// Uses ExtName, not the bundle extension, and gives the callback raw bytes.
+			// Reads the named file of the config bundle and gives the callback raw bytes.
 			self.LoadConfigFile(abName, callback);
 			pushValue(l, true);
 			return 1;
@@ -348,8 +348,7 @@ public class Lua_SLua_ResourceManager : LuaObject
 			SLua.ResourceManager self = (SLua.ResourceManager)checkSelf(l);
 			string abName;
 			checkType(l, 2, out abName);
-			// Drops the cached bundle and unloads it with true, which frees the assets loaded from
-			// it as well.
+			// Queues the bundle to be unloaded a second later; cached textures and audio stay.
 			self.UnloadAssetBundle(abName);
 			pushValue(l, true);
 			return 1;
@@ -387,7 +386,7 @@ public class Lua_SLua_ResourceManager : LuaObject
 		try
 		{
 			pushValue(l, true);
-			// Null until a ResourceManager's Awake has run.
+			// The ResourceManager that FacadeManager.Init created, null before Init.
 			pushValue(l, (UnityEngine.Object)SLua.ResourceManager.Install);
 			return 2;
 		}

@@ -6,8 +6,8 @@ using UnityEngine.Scripting;
 public class Lua_SLua_ThreadManager : LuaObject
 {
 	/// <summary>
-	/// Lua binding for ThreadManager; only AddEvent and Install are exposed, since SendEvent and
-	/// DispatchEvent are marked DoNotToLua.
+	/// Lua binding for ThreadManager; only AddEvent and Install are exposed, since the other
+	/// members are private.
 	/// </summary>
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
 	[Preserve]
@@ -19,8 +19,8 @@ public class Lua_SLua_ThreadManager : LuaObject
 			ThreadEvent threadEvent;
 			checkType<ThreadEvent>(l, 2, out threadEvent);
 			Action<NotiData> listener;
-			// The Lua function becomes an Action<NotiData>, so it is run later by SendEvent and
-			// not at once.
+			// The Lua function becomes an Action<NotiData>, so it is run later on the download
+			// threads for each event of the download, and not at once.
 			checkDelegate<Action<NotiData>>(l, 3, out listener);
 			self.AddEvent(threadEvent, listener);
 			pushValue(l, true);
@@ -39,7 +39,7 @@ public class Lua_SLua_ThreadManager : LuaObject
 		try
 		{
 			pushValue(l, true);
-			// Null until a ThreadManager's Awake has run.
+			// The ThreadManager that FacadeManager.Init created, null before Init.
 			pushValue(l, (UnityEngine.Object)SLua.ThreadManager.Install);
 			return 2;
 		}

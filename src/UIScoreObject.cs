@@ -171,7 +171,10 @@ public class UIScoreObject : MonoBehaviour
             Vector3 vec3Pos = Vector3.left * fWidth;
 
             if (m_NumberMaker != null)
+            {
                 m_NumberMaker.transform.localPosition = vec3Pos;
+                vec3Pos.x += m_NumberMaker.GetComponent<UISprite>().localSize.x;
+            }
 
             for (int index = 0; index < mGameObjectList.Count; index++)
             {

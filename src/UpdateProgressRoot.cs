@@ -154,7 +154,7 @@ public class UpdateProgressRoot : NotiObject
 	{
 	
 		if (!is_have_handle_udpate && all_text_show_finished && all_update_finished && !string.IsNullOrEmpty (nextSceneName) && nextSceneName != "null") {
-
+			HandleToNextScene ();
 		}
 	}
 

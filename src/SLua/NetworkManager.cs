@@ -479,7 +479,7 @@ namespace SLua
         {
             message = "[SFS > " + level + "] " + message;
 
-            if (message.StartsWith("Connection error:"))
+            if (message.Contains("] Connection error:"))
             {
                 FacadeManager.Install.SendMessageCommand("NETWORK_CONNECT_LOST", "ConnectionError");
                 ConnectTryAgain.CreateBox();

@@ -1,459 +1,376 @@
 using UnityEngine;
-using UnityEngine.Scripting;
-using UnityEngine.Events;
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Security.Cryptography;
-using UnityEngine.Networking;
-using UnityEngine.SceneManagement;
-using SLua;
 
-namespace SLua
-{
-	/*
-	    加载
-	    To目录资源文件
-	*/
-	[Preserve]
-	[SLua.CustomLuaClass]
-	public class ResourceManager : MonoBehaviour
-	{
-		//------------------------------------------------------------
-		//发送回调
-		public delegate void DelegateByteArray(byte[] path);
-		public delegate void DelegateGameObject(GameObject path);
-		public delegate void DelegateTexture(Texture2D path);
-		public delegate void DelegateAudioClip(AudioClip path);
+namespace SLua {
+    /// <summary>
+    /// Loads scenes, prefabs, textures, audio clips and text files from asset bundles.
+    /// </summary>
+    public class ResourceManager : MonoBehaviour {
+        public delegate void DelegateGameObject(GameObject _go);
+        public delegate void DelegateTexture(Texture _tex);
+        public delegate void DelegateAudioClip(AudioClip _audio);
+        public delegate void DelegateByteArray(byte[] _bytes);
 
-		//下载模式
-		private static string m_hostPath;
-		private static string m_streamingAssetsPath;
-		private static string m_relativeResPath;
-		private static string m_relativeDataPath;
+        /// <summary>
+        /// An asset bundle waiting to be unloaded.
+        /// </summary>
+        public class QueueInfo {
+            public QueueInfo(string _name) {
+                unloadTime = 0f;
+                assetBundleName = _name;
+            }
 
-		private int m_CatalLanguage;
-		private int m_CatalNumber;
-		//
-		public static ResourceManager Install { get; private set; }
+            public float unloadTime { get; set; }
+            public string assetBundleName { get; set; }
+        }
 
-		/*****************************************************/
-		private void Awake()
-		{
-			//实例化
-			Install = this;
-			m_CatalLanguage = getdefaultlanguage();
-		}
+        /// <summary>
+        /// This is static, so the texture, audio and byte cache is shared by every instance. An
+        /// entry outlives bundle unloads until ClearAssetBundle removes it.
+        /// </summary>
+        private static Dictionary<string, AssetBundleRes> mapAssetBundle = new Dictionary<string, AssetBundleRes>();
 
-		public IEnumerator Initialize()
-		{
-			string platformName = Util.getPlatformName(Application.platform);
+        private bool is_init;
+        private List<string> paths = new List<string>();
+        private Dictionary<string, string> files = new Dictionary<string, string>();
+        private Dictionary<string, byte[]> lua_bytes = new Dictionary<string, byte[]>();
+        private List<QueueInfo> listUnloadName = new List<QueueInfo>();
 
-			//宿主目录
-			m_hostPath = "file://" + Util.hostPath;
-			Debug.Log("宿主目录: " + m_hostPath);
-			Debug.Log("平台名称: " + platformName);
-			Debug.Log("Game Language: " + m_CatalLanguage);
+        public static ResourceManager Install {
+            get { return FacadeManager.Install.Resource; }
+        }
 
-			//StreamingAssets资源路径
-			m_streamingAssetsPath = Application.streamingAssetsPath + "/";
-			m_relativeResPath = "trd/Resources_" + m_CatalLanguage + "/" + platformName + "/" + "Resources ";
-			m_relativeDataPath = "Data_" + m_CatalLanguage + "/" + platformName + "/" + "Data Resources ";
-			Debug.Log("发布资源目录: " + m_relativeResPath);
-			Debug.Log("数据库资源目录: " + m_relativeDataPath);
-			Debug.Log("持久化资源目录: " + Util.DataPath_persistent + platformName);
+        /// <summary>
+        /// The manifest is loaded only on the first call; later calls just wait for the end of the
+        /// frame.
+        /// </summary>
+        public IEnumerator Initialize() {
+            if (!is_init) {
+                AssetBundleLoadManifestOperation operation = AssetBundleManager.Install.Initialize();
+                yield return operation;
+                is_init = true;
+            }
+            yield return new WaitForEndOfFrame();
+        }
 
-			//解压资源
-			yield return ExtractResource();
-		}
+        /// <summary>
+        /// Each queued entry is unloaded once it has aged more than one second of scaled game time.
+        /// The index advances only when nothing is removed, so RemoveAt never skips the next entry.
+        /// </summary>
+        void Update() {
+            int index = 0;
+            while (index < listUnloadName.Count) {
+                listUnloadName[index].unloadTime += Time.deltaTime;
+                if (listUnloadName[index].unloadTime > 1f) {
+                    AssetBundleManager.Install.UnloadAssetBundle(listUnloadName[index].assetBundleName);
+                    listUnloadName.RemoveAt(index);
+                } else {
+                    index++;
+                }
+            }
+        }
 
-		//------------------------------------------------------------
-		/// <summary>
-		/// 加载场景
-		/// </summary>
-		public void LoadScene(string loadScenes)
-		{
-			StartCoroutine(OnLoadScene(loadScenes));
-		}
+        public void LoadScene(string levelName) {
+            // The bundle name is the lower-cased level name plus a suffix, e.g. "Main" loads
+            // "main_scene.unity3d", while the level keeps its original case.
+            string bundleName = levelName.ToLower() + "_scene.unity3d";
+            StartCoroutine(LoadSceneSync(bundleName, levelName));
+        }
 
-		/// <summary>
-		/// 加载场景
-		/// </summary>
-		IEnumerator OnLoadScene(string loadScenes)
-		{
-			//强制释放无用资源
-			AssetBundle.UnloadAllAssetBundles(false);
-			yield return 0;
-			//
-			//创建新场景预设
-			AppConst.LoadScene_LoadScene = loadScenes;
-			yield return new WaitForEndOfFrame();
-			//加载场景
-			yield return SceneManager.LoadSceneAsync(ConstValue.LoadSceneName);
-		}
+        private IEnumerator LoadSceneSync(string assetBundleName, string levelName) {
+            Debug.Log("Start to load scene " + levelName + " at frame " + Time.frameCount);
+            AssetBundleLoadOperation request = AssetBundleManager.Install.LoadLevelAsync(assetBundleName, levelName, false);
+            // A null request means nothing was started, so no unload is queued.
+            if (request == null) {
+                yield break;
+            }
+            yield return StartCoroutine(request);
+            // The unload is queued, not immediate: the bundle stays loaded for at least another
+            // second after the scene finishes.
+            UnloadAssetBundle(assetBundleName);
+            Debug.Log("Finish loading scene " + levelName + " at frame " + Time.frameCount);
+        }
 
-		/// <summary>
-		/// 加载Prefab
-		/// </summary>
-		public void LoadPrefab(string abName, string assetName, DelegateGameObject func)
-		{
-			StartCoroutine(OnLoadPrefab(abName, assetName, func));
-		}
+        public void LoadPrefab(string assetBundleName, string assetName, DelegateGameObject _ok) {
+            StartCoroutine(LoadPrefabSync(assetBundleName, assetName, _ok));
+        }
 
-		IEnumerator OnLoadPrefab(string abName, string assetName, DelegateGameObject func)
-		{
-			string url = Util.DataPath_persistent + abName + AppConst.AssetDirExtension;
-			yield return AssetsBundleManager.LoadAssetAsync(url, assetName, func, typeof(GameObject));
-			yield return new WaitForEndOfFrame();
-		}
+        public void LoadPrefabLua(string assetBundleName, string assetName, LuaFunction _ok) {
+            DelegateGameObject callback = (GameObject o) => {
+                if (_ok != null) {
+                    _ok.call(o);
+                }
+            };
+            LoadPrefab(assetBundleName, assetName, callback);
+        }
 
-		//LoadPrefab
-		public void LoadPrefabLua(string abName, string assetName, LuaFunction func)
-		{
-			DelegateGameObject LoadPrefab = (GameObject asset) =>
-			{
-				GameObject prefab = (GameObject)Instantiate(asset);
-				func.call(prefab);
-			};
-			//
-			StartCoroutine(OnLoadPrefab(abName, assetName, LoadPrefab));
-		}
+        private IEnumerator LoadPrefabSync(string assetBundleName, string assetName, DelegateGameObject _ok) {
+            AssetBundleLoadAssetOperation request = AssetBundleManager.Install.LoadAssetAsync(assetBundleName, assetName, typeof(GameObject));
+            if (request == null) {
+                yield break;
+            }
+            yield return StartCoroutine(request);
+            // The callback runs only for a non-null prefab, but the bundle is queued for unload
+            // either way.
+            GameObject prefab = request.GetAsset<GameObject>();
+            if (prefab != null) {
+                Debug.Log(string.Format("加载资源对象完成: on frame={0} name={1}  asset={2}", Time.frameCount, assetBundleName, assetName));
+                if (_ok != null) {
+                    _ok(prefab);
+                }
+            }
+            UnloadAssetBundle(assetBundleName);
+        }
 
-		/// <summary>
-		/// 加载Prefab
-		/// 带Child节点Prefab
-		/// 比如在模型中加载武器
-		/// </summary>
-		public void LoadPrefabToChild(GameObject Parent, string abName, string assetName, DelegateGameObject func)
-		{
-			StartCoroutine(OnLoadPrefabToChild(Parent, abName, assetName,func));
-		}
+        public void LoadPrefabToChild(GameObject parent, string assetBundleName, string assetName, DelegateGameObject _ok) {
+            StartCoroutine(LoadPrefabToChildSync(parent, assetBundleName, assetName, _ok));
+        }
 
-		IEnumerator OnLoadPrefabToChild(GameObject Parent, string abName, string assetName, DelegateGameObject func)
-		{
-			string url = Util.DataPath_persistent + abName + AppConst.AssetDirExtension;
-			yield return AssetsBundleManager.LoadAssetAsync(url, assetName, (GameObject name) =>
-			{
-				GameObject prefab = (GameObject)Instantiate(name);
-				prefab.transform.parent = Parent.transform;
+        public void LoadPrefabToChildLua(GameObject parent, string assetBundleName, string assetName, LuaFunction _ok) {
+            DelegateGameObject callback = (GameObject o) => {
+                if (_ok != null) {
+                    _ok.call(o);
+                }
+            };
+            LoadPrefabToChild(parent, assetBundleName, assetName, callback);
+        }
 
-				prefab.transform.localPosition = Vector3.zero;
-				prefab.transform.localScale = Vector3.one;
-				func(prefab);
+        private IEnumerator LoadPrefabToChildSync(GameObject parent, string assetBundleName, string assetName, DelegateGameObject _ok) {
+            DelegateGameObject t_ok = (GameObject prefab) => {
+                // NGUITools.AddChild instantiates the prefab under parent; _ok receives the new
+                // child, not the prefab.
+                GameObject child = NGUITools.AddChild(parent, prefab);
+                if (child != null && _ok != null) {
+                    _ok(child);
+                }
+            };
+            yield return StartCoroutine(LoadPrefabSync(assetBundleName, assetName, t_ok));
+        }
 
-			}, typeof(GameObject));
+        public void LoadTextureUrl(string url, DelegateTexture _ok) {
+            StartCoroutine(LoadTextureUrlWWW(url, _ok));
+        }
 
-			yield return new WaitForEndOfFrame();
-		}
+        private IEnumerator LoadTextureUrlWWW(string url, DelegateTexture _ok) {
+            WWW www = new WWW(url);
+            yield return www;
+            // _ok is called only when a texture arrives; otherwise the caller never hears back.
+            if (www.texture != null) {
+                _ok(www.texture);
+                www.Dispose();
+            }
+            yield return null;
+        }
 
-		//LoadPrefabToChild
-		public void LoadPrefabToChildLua(GameObject Parent, string abName, string assetName, LuaFunction func)
-		{
-			DelegateGameObject LoadPrefabToChild = (GameObject prefab) =>
-			{
-				func.call(prefab);
-			};
-			//
-			StartCoroutine(OnLoadPrefabToChild(Parent, abName, assetName, LoadPrefabToChild));
-		}
+        public void LoadTexture(string assetBundleName, string assetName, DelegateTexture _ok) {
+            Texture cached = null;
+            // A cache hit calls _ok at once, inside this call. A miss calls it from a coroutine in
+            // a later frame.
+            if (mapAssetBundle.ContainsKey(assetBundleName)) {
+                cached = mapAssetBundle[assetBundleName].GetTexture(assetName);
+            }
+            if (cached == null) {
+                StartCoroutine(LoadTextureSync(assetBundleName, assetName, _ok));
+            } else if (_ok != null) {
+                _ok(cached);
+            }
+        }
 
-		/// <summary>
-		/// 加载Texture
-		/// </summary>
-		public void LoadTextureUrl(string url, DelegateTexture func)
-		{
-			StartCoroutine(OnLoadTexture(url, func));
-		}
+        public void LoadTextureLua(string assetBundleName, string assetName, LuaFunction _ok) {
+            DelegateTexture callback = (Texture tex) => {
+                if (_ok != null) {
+                    _ok.call(tex);
+                }
+            };
+            LoadTexture(assetBundleName, assetName, callback);
+        }
 
-		/// <summary>
-		/// 加载Texture 有路径
-		/// </summary>
-		public void LoadTexture(string path, string name, DelegateTexture func)
-		{
-			StartCoroutine(OnLoadTexture(getCurrentTexturePath(path) + name, func));
-		}
+        private IEnumerator LoadTextureSync(string assetBundleName, string assetName, DelegateTexture _ok) {
+            AssetBundleLoadAssetOperation request = AssetBundleManager.Install.LoadAssetAsync(assetBundleName, assetName, typeof(Texture));
+            if (request == null) {
+                yield break;
+            }
+            yield return StartCoroutine(request);
+            Texture tex = request.GetAsset<Texture>();
+            if (tex != null) {
+                if (!mapAssetBundle.ContainsKey(assetBundleName)) {
+                    mapAssetBundle.Add(assetBundleName, new AssetBundleRes(assetBundleName));
+                }
+                // The asset is cached before the callback and before the unload is queued, so
+                // later requests for it skip the bundle.
+                mapAssetBundle[assetBundleName].AddTexture(assetName, tex);
+                Debug.Log(string.Format("加载资源对象完成: on frame={0} name={1}  asset={2}", Time.frameCount, assetBundleName, assetName));
+                if (_ok != null) {
+                    _ok(tex);
+                }
+            }
+            UnloadAssetBundle(assetBundleName);
+        }
 
-		IEnumerator OnLoadTexture(string url, DelegateTexture func)
-		{
-			//因为加载带域名路径资源，所以立即返回。
-			yield return AssetsBundleManager.DownloadTexture(url, func);
-			yield return new WaitForEndOfFrame();
-		}
+        public void LoadAudio(string assetBundleName, string assetName, DelegateAudioClip _ok) {
+            AudioClip cached = null;
+            if (mapAssetBundle.ContainsKey(assetBundleName)) {
+                cached = mapAssetBundle[assetBundleName].GetAudioClip(assetName);
+            }
+            if (cached == null) {
+                StartCoroutine(LoadAudioClipSync(assetBundleName, assetName, _ok));
+            } else if (_ok != null) {
+                _ok(cached);
+            }
+        }
 
-		//LoadTexture
-		public void LoadTextureLua(string path, string name, LuaFunction func)
-		{
-			DelegateTexture LoadTexture = (Texture2D texture) =>
-			{
-				func.call(texture);
-			};
-			//
-			StartCoroutine(OnLoadTexture(getCurrentTexturePath(path) + name, LoadTexture));
-		}
+        public void LoadAudioLua(string assetBundleName, string audio, LuaFunction _ok) {
+            DelegateAudioClip callback = (AudioClip obj) => {
+                if (_ok != null) {
+                    _ok.call(obj);
+                }
+            };
+            LoadAudio(assetBundleName, audio, callback);
+        }
 
-		/// <summary>
-		/// 加载音效
-		/// </summary>
-		public void LoadAudio(string abName, string assetName, DelegateAudioClip func)
-		{
-			StartCoroutine(OnLoadAudio(abName, assetName, func));
-		}
+        private IEnumerator LoadAudioClipSync(string assetBundleName, string assetName, DelegateAudioClip _ok) {
+            AssetBundleLoadAssetOperation request = AssetBundleManager.Install.LoadAssetAsync(assetBundleName, assetName, typeof(AudioClip));
+            if (request == null) {
+                yield break;
+            }
+            yield return StartCoroutine(request);
+            AudioClip obj = request.GetAsset<AudioClip>();
+            if (obj != null) {
+                if (!mapAssetBundle.ContainsKey(assetBundleName)) {
+                    mapAssetBundle.Add(assetBundleName, new AssetBundleRes(assetBundleName));
+                }
+                mapAssetBundle[assetBundleName].AddAudioClip(assetName, obj);
+                Debug.Log(string.Format("加载资源对象完成: on frame={0} name={1}  asset={2}", Time.frameCount, assetBundleName, assetName));
+                if (_ok != null) {
+                    _ok(obj);
+                }
+            }
+            UnloadAssetBundle(assetBundleName);
+        }
 
-		IEnumerator OnLoadAudio(string abName, string assetName, DelegateAudioClip func)
-		{
-			string url = Util.DataPath_persistent + abName + AppConst.AssetDirExtension;
-			yield return AssetsBundleManager.LoadAssetAsync(url, assetName, func, typeof(AudioClip));
-			yield return new WaitForEndOfFrame();
-		}
+        public void LoadConfigFile(string _txt_name, DelegateByteArray _ok) {
+            // This is synchronous: the callback has already run by the time the call returns.
+            LoadFileBytes(AppConst.ConfigBundleName, _txt_name, _ok);
+        }
 
-		//LoadAudio
-		public void LoadAudioLua(string abName, string assetName, LuaFunction func)
-		{
-			DelegateAudioClip LoadAudio = (AudioClip audioClip) =>
-			{
-				func.call(audioClip);
-			};
-			//
-			StartCoroutine(OnLoadAudio(abName, assetName, LoadAudio));
-		}
+        public void LoadLuaFile(string _lua_name, DelegateByteArray _ok) {
+            // The cache is checked first in both modes. Once a script is read, it is served from
+            // memory even if the file changes on disk.
+            if (lua_bytes.ContainsKey(_lua_name)) {
+                if (_ok != null) {
+                    _ok(lua_bytes[_lua_name]);
+                }
+                return;
+            }
+            if (AppConst.DebugMode || Application.isEditor) {
+                // A name not yet mapped triggers a full rescan of Application.dataPath. A name
+                // still missing afterwards gets no callback and causes another rescan on the next
+                // call.
+                if (!files.ContainsKey(_lua_name)) {
+                    paths.Clear();
+                    files.Clear();
+                    RecursiveLuaFiles(Application.dataPath);
+                }
+                // Keys are bare file names with their extension, so the name must include ".lua"
+                // in this branch.
+                if (files.ContainsKey(_lua_name)) {
+                    byte[] bytes = File.ReadAllBytes(files[_lua_name]);
+                    if (!lua_bytes.ContainsKey(_lua_name)) {
+                        lua_bytes.Add(_lua_name, bytes);
+                    }
+                    if (_ok != null) {
+                        _ok(bytes);
+                    }
+                }
+            } else {
+                DelegateByteArray callback = (byte[] _bytes) => {
+                    // A null result neither caches nor calls _ok.
+                    if (_bytes != null) {
+                        if (!lua_bytes.ContainsKey(_lua_name)) {
+                            lua_bytes.Add(_lua_name, _bytes);
+                        }
+                        _ok(_bytes);
+                    }
+                };
+                LoadFileBytes(AppConst.LuaBundleName, _lua_name, callback);
+            }
+        }
 
-		/// <summary>
-		/// 加载单个XML资源
-		/// </summary>
-		public void LoadConfigFile(string abName, DelegateByteArray func)
-		{
-			StartCoroutine(OnLoadConfigFile(abName, func));
-		}
+        private void LoadFileBytes(string assetBundleName, string assetName, DelegateByteArray _ok) {
+            string bundlePath = Path.Combine(Util.DataPath, assetBundleName);
+            // The bundle is loaded straight from Util.DataPath, outside AssetBundleManager, and
+            // unloaded within the same call.
+            AssetBundle bundle = AssetBundle.LoadFromFile(bundlePath);
+            TextAsset text = bundle.LoadAsset<TextAsset>(assetName);
+            if (text != null && _ok != null) {
+                _ok(text.bytes);
+            }
+            // By this point the callback has already received the bytes. Unload(false) frees the
+            // bundle but keeps objects already loaded from it.
+            bundle.Unload(false);
+        }
 
-		IEnumerator OnLoadConfigFile(string abName, DelegateByteArray func)
-		{
-			string url = Util.DataPath_persistent + abName + AppConst.ExtName;
-			yield return AssetsBundleManager.LoadAssetFile(url, func);
-			yield return new WaitForEndOfFrame();
-		}
+        private IEnumerator LoadFileBytesSync(string assetBundleName, string assetName, DelegateByteArray _ok) {
+            AssetBundleLoadAssetOperation request = AssetBundleManager.Install.LoadAssetAsync(assetBundleName, assetName, typeof(TextAsset));
+            if (request == null) {
+                yield break;
+            }
+            yield return StartCoroutine(request);
+            TextAsset obj = request.GetAsset<TextAsset>();
+            if (obj != null) {
+                if (!mapAssetBundle.ContainsKey(assetBundleName)) {
+                    mapAssetBundle.Add(assetBundleName, new AssetBundleRes(assetBundleName));
+                }
+                mapAssetBundle[assetBundleName].AddBytes(assetName, obj.bytes);
+                if (_ok != null) {
+                    _ok(obj.bytes);
+                }
+            }
+            UnloadAssetBundle(assetBundleName);
+        }
 
-		/// <summary>
-		/// 加载单个LUA文件
-		/// </summary>
-		public void LoadLuaFile(string abName, DelegateByteArray func)
-		{
-			StartCoroutine(OnLoadLuaFile(abName, func));
-		}
+        public bool IsDone(string assetBundleName) {
+            // Returns true whenever AssetBundleManager holds the bundle loaded, whichever request
+            // loaded it.
+            LoadedAssetBundle bundle = AssetBundleManager.Install.GetLoadedAssetBundle(assetBundleName);
+            if (bundle != null) {
+                return true;
+            }
+            return false;
+        }
 
-		IEnumerator OnLoadLuaFile(string abName, DelegateByteArray func)
-		{
-			string url = Util.DataPath_persistent + abName + AppConst.ExtName;
-			yield return AssetsBundleManager.LoadAssetFile(url, func);
-			yield return new WaitForEndOfFrame();
-		}
+        public void UnloadAssetBundle(string assetBundleName) {
+            // Every call adds its own entry, so a bundle requested twice is unloaded twice, each
+            // after its own one-second delay.
+            listUnloadName.Add(new QueueInfo(assetBundleName));
+        }
 
-		//预算xml资源是否加载完成
-		public bool IsDone(string abName)
-		{
-			return AssetsBundleManager.IsDone(abName);
-		}
+        public void ClearAssetBundle(string assetBundleName) {
+            if (mapAssetBundle.ContainsKey(assetBundleName)) {
+                // This drops the cached objects, so the next texture or audio request for this
+                // bundle loads it again.
+                mapAssetBundle[assetBundleName].ClearAll();
+                mapAssetBundle.Remove(assetBundleName);
+            }
+        }
 
-		//卸载单个AB包资源
-		public void UnloadAssetBundle(string abName)
-		{
-			string url = Util.DataPath_persistent + abName + AppConst.AssetDirExtension;
-			AssetsBundleManager.RemoveAssetBundle(url);
-			AssetsBundleManager.UnloadAssetBundle(url,true);
-		}
-
-		//清除单个AB包资源
-		public void ClearAssetBundle(string abName)
-		{
-			string url = Util.DataPath_persistent + abName + AppConst.AssetDirExtension;
-			AssetsBundleManager.RemoveAssetBundle(url);
-		}
-
-		/*------------------------------------------------------------*/
-		//释放资源全解压
-		private IEnumerator ExtractResource()
-		{
-			Debug.Log("初始化资源信息");
-
-			//判断持久化资源 - 创建
-			if (!Directory.Exists(Util.DataPath_persistent))
-			{
-				Directory.CreateDirectory(Util.DataPath_persistent);
-			}
-
-			string platformName = Util.getPlatformName(Application.platform);
-			//获取持久化资源目录
-			string resPath = Util.DataPath_persistent + "Resources";
-			string tempPath = Util.AppPath + "/" + platformName + "/Resources";
-
-			//解压缩Resources
-			if (!AppConfig.Instance.isReleaseHotUpdate)
-			{
-#if !UNITY_EDITOR
-				//0字节资源文件就释放 - 比如：render文件
-				if (!Directory.Exists(resPath) || Util.CalculateFileSizeInKB(tempPath) == 0) 
-				{
-					altercatalog(platformName, 0);
-					releaseResource(m_streamingAssetsPath + platformName, Util.DataPath_persistent);
-				}
-#endif
-			}
-			//
-			yield return new WaitForEndOfFrame();
-		}
-
-		//释放资源
-		private void releaseResource(string path, string releasepath)
-		{
-			//获取存档目录信息
-			string destDir = releasepath + "/";
-			//
-			Debug.Log("path: " + path);
-			Debug.Log("releasepath: " + releasepath);
-			if (Directory.Exists(path))
-			{
-				//拷贝到存档目录
-				AssetsBundleManager.CopyAndReleaseFile(path, destDir);
-			}
-			else
-			{
-				altercatalog(Util.getPlatformName(Application.platform), 1);
-
-				//加载解压文件列表
-				string url = m_hostPath + m_relativeResPath + ResStrings.ManifestFile;
-				Debug.Log("url: " + url);
-				//
-				CB_SceneCatalogFile callback = delegate (string filename)
-				{
-					StartCoroutine(releaseResource(filename));
-				};
-				StartCoroutine(AssetsBundleManager.loadCatalogFile(url, callback));
-			}
-		}
-
-		//
-		private IEnumerator releaseResource(string filename)
-		{
-			yield return 0;
-			foreach (string _filename in filename.Split('|'))
-			{
-				//资源列表
-				if (!string.IsNullOrEmpty(_filename))
-				{
-					string[] mainString = _filename.Split(';');
-					m_CatalNumber += 1;
-
-					//释放资源
-					releaseabfile(mainString[0] + AppConst.AssetDirExtension);
-					yield return 0;
-					releaseabfile(mainString[0] + AppConst.ExtName);
-					yield return 0;
-				}
-			}
-			//
-			Debug.Log("持久化资源已经存在,m_CatalNumber: " + m_CatalNumber);
-			yield return new WaitForSeconds(5);
-		}
-
-		//释放数据目录
-		private void releaseabfile(string abName)
-		{
-			string url = m_streamingAssetsPath + m_relativeResPath + abName;
-
-			//否则，WWW解压缩。
-			StartCoroutine(OnCopyFromUrl(url, abName));
-		}
-
-		IEnumerator OnCopyFromUrl(string url, string abName)
-		{
-			WWW www = new WWW(url);
-			yield return www;
-
-			if (www.isDone)
-			{//释放文件
-				byte[] bytes = www.bytes;
-				string dest = Util.DataPath_persistent + abName;
-
-				//文件写入
-				if (bytes != null)
-				{
-					File.WriteAllBytes(dest, bytes);
-					Debug.Log("写入: " + dest);
-				}
-			}
-
-			yield return new WaitForEndOfFrame();
-		}
-
-		/// <summary>
-		/// 在数据转换目录查下要读取的文件
-		/// </summary>
-		private string getCurrentTexturePath(string path)
-		{
-			string name = Util.AppPath + "/HotUpdate/Texture";
-
-#if UNITY_EDITOR
-			name = AppConst.AssetDirExtension;
-
-			//本地化
-			if (!AppConfig.Instance.isReleaseHotUpdate && AppConst.InstantiateAssetBundle)
-			{
-				name = AppConfig.Instance.assetPath + "HotUpdate/Texture";
-
-				int strIndex = name.IndexOf(" ");
-				if (strIndex > 0)
-				{
-					name = name.Substring(0, strIndex) + AppConst.AssetDirExtension;
-				}
-			}
-#endif
-			return name + "/" + path + "/";
-		}
-
-		//查找目录
-		private void altercatalog(string platformName,int number)
-		{
-			//修改频率 number=0频繁 number=1解压
-			AppConfig.Instance.isReleaseStreaming = (number == 0 ? true : false);
-			AppConfig.Instance.assetPath = AppConfig.Instance.blueprintsPath + platformName + "/AssetBundle_Output/";
-			Debug.Log("persistent sheet assetPath: " + AppConfig.Instance.assetPath);
-		}
-
-		[Preserve]
-		//获取设备目录文字
-		private int getdefaultlanguage()
-		{
-			//获取设备目录文字
-			SystemLanguage systemlanguage = Application.systemLanguage;
-			//
-			//查询表 名称 默认为0
-			int number = 0;
-
-			switch (systemlanguage)
-			{
-				case SystemLanguage.English:
-					number = 0;
-					break;
-				case SystemLanguage.Spanish:
-					number = 1;
-					break;
-				case SystemLanguage.Portuguese:
-					number = 2;
-					break;
-				case SystemLanguage.ChineseSimplified:
-					number = 3;
-					break;
-				case SystemLanguage.ChineseTraditional:
-					number = 4;
-					break;
-				case SystemLanguage.Russian:
-					number = 5;
-					break;
-				default:
-					number = 0;
-					break;
-			}
-			return number;
-		}
-	}
+        private void RecursiveLuaFiles(string path) {
+            string[] fileNames = Directory.GetFiles(path);
+            string[] dirs = Directory.GetDirectories(path);
+            foreach (string filename in fileNames) {
+                string ext = Path.GetExtension(filename);
+                // The match is exact and case-sensitive, so ".LUA" files are not found. Two .lua
+                // files with the same name anywhere under the folder make Add throw.
+                if (ext.Equals(".lua")) {
+                    files.Add(Path.GetFileName(filename), filename.Replace('\\', '/'));
+                }
+            }
+            foreach (string dir in dirs) {
+                paths.Add(dir.Replace('\\', '/'));
+                RecursiveLuaFiles(dir);
+            }
+        }
+    }
 }

@@ -1,95 +1,138 @@
 using UnityEngine;
-using UnityEngine.Scripting;
-using SLua;
 using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Threading;
 
-namespace SLua
-{
+public class ThreadEvent {
+    public string Key;
+    public List<object> evParams = new List<object>();
+}
+
+public class NotiData {
+    public string evName;
+    public object evParam;
+
+    public NotiData(string name, object param) {
+        evName = name;
+        evParam = param;
+    }
+}
+
+namespace SLua {
     /// <summary>
-    /// Main-thread queue: background code calls DispatchEvent, and SendEvent later runs the
-    /// registered listeners for each queued event, then empties the queue.
+    /// Runs queued events, such as file downloads, on a background thread.
     /// </summary>
-    [Preserve]
-    [SLua.CustomLuaClass]
-    public class ThreadManager : MonoBehaviour
-    {
-        //
-        public class NotificationThread
-        {
-            public ThreadEvent Event;
-            public NotiData Data;
+    public class ThreadManager : MonoBehaviour {
+        private delegate void ThreadSyncEvent(NotiData data);
+
+        private static readonly object m_lockObject = new object();
+        private static Queue<ThreadEvent> events = new Queue<ThreadEvent>();
+
+        private Thread thread;
+        private Action<NotiData> func;
+        private ThreadSyncEvent m_SyncEvent;
+        private System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
+        private string currDownFile = string.Empty;
+
+        public static ThreadManager Install {
+            get { return FacadeManager.Install.Thread; }
         }
 
-        //
-        public static ThreadManager Install { get; private set; }
-        //
-        private List<NotificationThread> Events = new List<NotificationThread>();
-        //
-        private Dictionary<ThreadEvent, Action<NotiData>> eventListeners = new Dictionary<ThreadEvent, Action<NotiData>>();
+        void Awake() {
+            m_SyncEvent = OnSyncEvent;
+            thread = new Thread(OnUpdate);
+        }
 
-        /*****************************************************/
-        private void Awake()
-        {
-            //实例化
-            Install = this;
+        void Start() {
+            thread.Start();
+        }
+
+        public void AddEvent(ThreadEvent ev, Action<NotiData> func) {
+            lock (m_lockObject) {
+                // Each call replaces func, so only the most recent callback receives
+                // notifications, and it receives them for every queued event.
+                this.func = func;
+                events.Enqueue(ev);
+            }
         }
 
         /// <summary>
-        /// 添加事件
+        /// This runs directly on the thread that raises the event; it is not queued for the main
+        /// thread.
         /// </summary>
-        public void AddEvent(ThreadEvent Event, Action<NotiData> Listener)
-        {
-            // A second listener for the same event is combined into one multicast delegate, so
-            // both run in the order they were added.
-            Action<NotiData> Listeners = null;
-
-            if (eventListeners.ContainsKey(Event))
-            {
-                Listeners = eventListeners[Event];
-                eventListeners[Event] = Listeners + Listener;
+        private void OnSyncEvent(NotiData data) {
+            if (func != null) {
+                func(data);
             }
-            else
-            {
-                Listeners = Listener;
-                eventListeners.Add(Event, Listener);
+            FacadeManager.Install.SendMessageCommand(data.evName, data.evParam);
+        }
+
+        private void OnUpdate() {
+            while (thread != null) {
+                // The lock is held while an event runs, so AddEvent waits until that download has
+                // been started. One event is handled per pass, then the loop sleeps 1 ms.
+                lock (m_lockObject) {
+                    if (events.Count > 0) {
+                        ThreadEvent e = events.Dequeue();
+                        try {
+                            switch (e.Key) {
+                                case "DOWNLOAD_START":
+                                    OnDownloadFile(e.evParams);
+                                    break;
+                            }
+                        } catch (Exception ex) {
+                            Debug.LogError(ex.Message);
+                        }
+                    }
+                }
+                Thread.Sleep(1);
             }
         }
 
-        //发送获取
-        [DoNotToLua]
-        public void SendEvent()
-        {
-            // SendEvent reads and clears Events on the calling thread, and DispatchEvent adds with
-            // no lock, so both must run on one thread.
-            if (Events.Count <= 0) return;
-
-            for (int i = 0; i < Events.Count; i++)
-            {
-                NotificationThread noti = Events[i];
-
-                // Events with no listener are skipped and still dropped by the Clear below.
-                if (!eventListeners.ContainsKey(noti.Event)) continue;
-
-                eventListeners[noti.Event](noti.Data);
+        private void OnDownloadFile(List<object> evParams) {
+            // evParams[0] is passed to GetResourceUrl, and evParams[1] is the local destination
+            // path.
+            string url = evParams[0].ToString();
+            currDownFile = evParams[1].ToString();
+            NotiData data = new NotiData("DOWNLOAD_START", currDownFile);
+            if (m_SyncEvent != null) {
+                m_SyncEvent(data);
             }
-
-            // Clearing after the loop means events queued by a listener during this pass are lost
-            // too.
-            Events.Clear();
+            using (WebClient client = new WebClient()) {
+                sw.Start();
+                client.DownloadProgressChanged += ProgressChanged;
+                client.DownloadFileAsync(DownloadManager.Install.GetResourceUrl(url), currDownFile);
+            }
         }
 
-        /// <summary>
-        /// 派发事件 - 统一处理事件
-        /// </summary>
-        [DoNotToLua]
-        public void DispatchEvent(ThreadEvent Event, NotiData Data)
-        {
-            NotificationThread noti = new NotificationThread();
-            noti.Event = Event;
-            noti.Data = Data;
-            //
-            Events.Add(noti);
+        private void ProgressChanged(object sender, DownloadProgressChangedEventArgs e) {
+            // The payload is "file|speed|received|total", with speed in bytes per second: 2048
+            // bytes after 0.5 s gives "4096".
+            string speed = string.Format("{0}", (e.BytesReceived / sw.Elapsed.TotalSeconds).ToString("F0"));
+            string received = e.BytesReceived.ToString("F0");
+            string total = e.TotalBytesToReceive.ToString("F0");
+            NotiData data = new NotiData("DOWNLOAD_PROGRESS", currDownFile + "|" + speed + "|" + received + "|" + total);
+            if (m_SyncEvent != null) {
+                m_SyncEvent(data);
+            }
+            // Ended is sent only when both counts match, so a download whose total size is unknown
+            // never reports it.
+            if (e.ProgressPercentage == 100 && e.BytesReceived == e.TotalBytesToReceive) {
+                sw.Reset();
+                data = new NotiData("DOWNLOAD_ENDED", currDownFile);
+                if (m_SyncEvent != null) {
+                    m_SyncEvent(data);
+                }
+            }
+        }
+
+        void OnDestroy() {
+            if (thread != null) {
+                // Clearing the field ends the worker loop after its current pass.
+                thread = null;
+            }
+            Debug.Log("~ThreadManager was destroy!");
         }
     }
 }
