@@ -74,6 +74,7 @@ public class LuaTests
 
         EngineLoop.Frame();
 
+        Assert.Empty(EngineLoop.Exceptions);
         Assert.Equal(new object[] { 1L, "from module" }, Run("return bindRuns, boxValue"));
         Assert.Null(go.GetComponent<LuaBindObject>());
         Assert.True(empty == null);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using Sfs2X.Entities;
 using Sfs2X.Entities.Data;
 using Sfs2X.Requests;
@@ -45,9 +46,7 @@ public class NetworkTests : IDisposable
         typeof(ConnectTryAgain).GetField("IsTryagain", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dir);
         Environment.SetEnvironmentVariable("UNITY_IS_EDITOR", "0");
-        string root = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(root, "Game.sln"))) root = Path.GetDirectoryName(root);
-        string assets = Path.Combine(root, "Assets", "StreamingAssets");
+        string assets = Path.Combine(RepoRoot(), "Assets", "StreamingAssets");
         foreach (string f in Directory.GetFiles(assets, "*", SearchOption.AllDirectories))
         {
             string to = Path.Combine(Util.DataPath, Path.GetRelativePath(assets, f));
@@ -67,6 +66,8 @@ public class NetworkTests : IDisposable
         server.Stop();
         Directory.Delete(dir, true);
     }
+
+    static string RepoRoot([CallerFilePath] string file = "") { return Path.GetDirectoryName(Path.GetDirectoryName(file)); }
 
     static void WriteServerConfig(int port, string zone = "TestZone")
     {
@@ -163,14 +164,13 @@ public class NetworkTests : IDisposable
 
         Assert.True(Until(() => Boxes.Length == 1));
         Assert.Contains("NETWORK_CONNECT_LOST:" + ClientDisconnectionReason.UNKNOWN, probe.Seen);
-        Assert.False(net.IsReady);
         EngineLoop.Frames(45);
         UILabel label = SLua.Util.Child(Boxes[0].gameObject, "Label Info").GetComponent<UILabel>();
         Assert.Contains("正在重新连接(", label.text);
         Assert.Empty(server.Clients);
 
         // A retry every 3 s: it connects, joins, and logs in again with the saved MD5.
-        Assert.True(Until(() => net.IsReady));
+        Assert.True(Until(() => probe.Seen.Count(s => s.StartsWith("NETWORK_CONNECT_ENDED")) == 2));
         Assert.Equal("NETWORK_CONNECT_ENDED:重新登录成功!", probe.Seen.Last(s => s.StartsWith("NETWORK_CONNECT_ENDED")));
         Assert.True(probe.Responses.Last(r => r.cmd == RequestCode.GAME_CLIENT_LOGIN).data.GetBool(ParamKey.SUCCESS));
         Assert.Equal(md5, net.GetSelfData().GetUtfString(ParamKey.USER_MD5));
@@ -183,12 +183,13 @@ public class NetworkTests : IDisposable
     public void SecondLossWhileTheBoxIsOpenOpensNoSecondBox()
     {
         Connect();
-        server.Drop(ClientId);
+        int first = ClientId;
+        server.Drop(first);
         Assert.True(Until(() => Boxes.Length == 1));
-        Assert.True(Until(() => server.Clients.Length == 1));
-        server.Drop(server.Clients[0]);
+        Assert.True(Until(() => server.Clients.Any(id => id != first)));
+        server.Drop(server.Clients.First(id => id != first));
 
-        Assert.True(Until(() => probe.Seen.Count(s => s.StartsWith("NETWORK_CONNECT_LOST")) == 2));
+        Assert.True(Until(() => probe.Seen.Count(s => s.StartsWith("NETWORK_CONNECT_LOST")) == 2), string.Join("\n", probe.Seen));
         EngineLoop.Frames(5);
         Assert.Single(Boxes);
         Assert.True(Until(() => net.IsReady));

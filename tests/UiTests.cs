@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -134,10 +136,10 @@ public class UiTests
     {
         var fx = new GameObject("Effect");
         fx.transform.parent = parent.transform;
-        fx.AddComponent<MeshRenderer>();
+        fx.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("FX"));
         var spark = new GameObject("Spark");
         spark.transform.parent = fx.transform;
-        spark.AddComponent<MeshRenderer>();
+        spark.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("FX"));
         var modifier = fx.AddComponent<RenderQueueModifier>();
         modifier.m_type = type;
         return modifier;
@@ -163,6 +165,7 @@ public class UiTests
         panel.sortingOrder = 9;
         EngineLoop.Frame();
         Assert.All(front.GetComponentsInChildren<Renderer>(), r => Assert.Equal(10, r.sortingOrder));
+        Assert.Empty(EngineLoop.Exceptions);
     }
 
     [Fact]
@@ -192,5 +195,128 @@ public class UiTests
         EngineLoop.Frames(45);
         Assert.Equal(2, item.childCount);
         Assert.Equal(1, root.transform.childCount);
+    }
+
+    // A clean engine whose data path holds the base bundle, as the program extracts it.
+    static UIViewportManager Ui()
+    {
+        EngineLoop.Reset();
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "ui_tests_" + Guid.NewGuid().ToString("N")));
+        var from = new DirectoryInfo(AppContext.BaseDirectory);
+        while (!Directory.Exists(Path.Combine(from.FullName, "Assets"))) from = from.Parent;
+        string bundle = SLua.AppConst.BaseResBundleName, to = Path.Combine(SLua.Util.DataPath, bundle);
+        Directory.CreateDirectory(to);
+        foreach (var f in Directory.GetFiles(Path.Combine(from.FullName, "Assets", "StreamingAssets", bundle)))
+            File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+        return UIViewportManager.Install;
+    }
+
+    static T Shown<T>() where T : UnityEngine.Object
+    {
+        Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectOfType<T>() != null, 30));
+        return UnityEngine.Object.FindObjectOfType<T>();
+    }
+
+    [Fact]
+    public void LoadingBoxCountsByItselfUntilAValueIsShownAndGoesWhenFinished()
+    {
+        var ui = Ui();
+        ui.AddLoadingBox();
+        Assert.True(ui.IsLoading());
+        var box = Shown<UILoadingBox>();
+        Assert.Same(ui.viewportRoot.transform, box.transform.parent);
+
+        EngineLoop.Frames(92);
+        Assert.Equal("30%", box.m_LabelInfo.text);
+        ui.SetLoadingValue(55);
+        EngineLoop.Frames(30);
+        Assert.Equal("55%", box.m_LabelInfo.text);
+
+        ui.FinishedLoadingBox();
+        Assert.False(ui.IsLoading());
+        EngineLoop.Frame();
+        Assert.True(box == null);
+        Assert.Empty(EngineLoop.Exceptions);
+    }
+
+    [Fact]
+    public void LoadingBoxClosesItselfAtAHundredButNotOnceAValueWasShown()
+    {
+        var ui = Ui();
+        ui.AddLoadingBox();
+        var box = Shown<UILoadingBox>();
+        Assert.True(EngineLoop.RunUntil(() => !ui.IsLoading(), 900));
+        Assert.Equal("100%", box.m_LabelInfo.text);
+        EngineLoop.Frame();
+        Assert.True(box == null);
+
+        ui.AddLoadingBox();
+        box = Shown<UILoadingBox>();
+        EngineLoop.Frame();
+        ui.SetLoadingValue(99);
+        Assert.False(EngineLoop.RunUntil(() => !ui.IsLoading(), 900));
+        Assert.Equal("99%", box.m_LabelInfo.text);
+    }
+
+    [Fact]
+    public void ChildViewportsComeFromPrefabsAtTheBasePointAndGoAgain()
+    {
+        var ui = Ui();
+        var prefab = new GameObject("Panel");
+        prefab.AddComponent<UIViewportItem>();
+        ui.SetChildBasePoint(new Vector3(0, 40, 0));
+
+        var child = ui.CreateChildViewport(prefab);
+        Assert.Same(ui.viewportRoot.transform, child.transform.parent);
+        Assert.Equal(new Vector3(0, 40, 0), child.transform.localPosition);
+        Assert.Same(child.GetComponent<UIViewportItem>(), ui.viewportChilds.Single());
+
+        ui.DestroyChildViewport(child);
+        Assert.Empty(ui.viewportChilds);
+        EngineLoop.Frame();
+        Assert.True(child == null);
+    }
+
+    static UILabelFace Face(string text, int width)
+    {
+        Ui();
+        var label = new GameObject("Chat").AddComponent<UILabelFace>();
+        label.fontSize = 20;
+        label.width = width;
+        label.pivot = UIWidget.Pivot.TopLeft;
+        label.depth = 2;
+        label.text = text;
+        label.ShowEmotionLabel();
+        EngineLoop.RunUntil(() => label.text != text, 30);
+        return label;
+    }
+
+    [Fact]
+    public void EmotionCodeBecomesBlanksWithTheFaceSpriteInTheirPlace()
+    {
+        var label = Face("ab%p001$cd", 200);
+        Assert.Equal("ab    cd", label.text);
+        Assert.Equal("ab%p001$cd", label.GetConvertText());
+        var face = label.GetComponentsInChildren<UISprite>().Single();
+        Assert.Equal("001", face.spriteName);
+        Assert.Equal(32, face.width);
+        Assert.Equal(3, face.depth);
+        Assert.Equal(new Vector3(20, 0, 0), face.transform.localPosition);
+
+        label.ClearEmotions();
+        Assert.Empty(label.GetComponentsInChildren<UISprite>());
+    }
+
+    [Fact]
+    public void EmotionThatDoesNotFitStartsALowerLineAndAnUnterminatedCodeStaysText()
+    {
+        var label = Face("abcd%p001$", 60);
+        Assert.Equal("abcd\n\n    ", label.text);
+        Assert.Equal(new Vector3(0, -40, 0), label.GetComponentsInChildren<UISprite>().Single().transform.localPosition);
+
+        label.text = "ab%p001 cd";
+        label.ShowEmotionLabel();
+        Assert.Equal("ab%p001 cd", label.text);
+        Assert.Empty(label.GetComponentsInChildren<UISprite>());
     }
 }

@@ -54,18 +54,6 @@ public class WebEffectTests
         Assert.Null(m.args);
     }
 
-    static string RoadSheets(string platform, out string source)
-    {
-        string dir = Start(platform);
-        source = Path.Combine(dir, "server", "R1");
-        Directory.CreateDirectory(source);
-        Directory.CreateDirectory(Util.DataPath + AppConst.ConfigBundleName);
-        File.WriteAllText(Util.DataPath + AppConst.ConfigBundleName + "/" + AppConst.ClientConfigName, "[FiveStars]\n下载路单=file://" + dir + "/server/\n");
-        return dir;
-    }
-
-    static string BoxText() => All<UIMessageBox1>().Single().m_LabelInfo.text;
-
     [Fact]
     public void DetachedObjectFollowsSpeedAndActivation()
     {

@@ -23,13 +23,15 @@ local types, metas, cache = {}, {}, setmetatable({}, {__mode = 'v'})
 local function chk(ok, ...) if ok then return ... end error((...), 0) end
 local function wrap(f) return function(...) return chk(f(...)) end end
 local function find(t, k, i)
-  while t do
-    local v = t.m[i][k]
+  local s = t
+  while s do
+    local v = s.m[i][k]
     if v ~= nil then return v end
-    v = t.p[i][k]
+    v = s.p[i][k]
     if v then return nil, v end
-    t = types[t.pid]
+    s = types[s.pid]
   end
+  if i then return find(t, k, false) end
 end
 local function missing(k) error(""field or property '"" .. tostring(k) .. ""' does not exist"", 3) end
 local function get(t, o, k, i)

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's loading APIs (AsyncOperation, AssetBundle over bundle folders, AssetBundleManifest, Resources, SceneManager, WWW).
+// Stand-in for UnityEngine's loading APIs (AsyncOperation, AssetBundle over bundle folders, Resources, SceneManager, WWW).
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -111,7 +111,7 @@ namespace UnityEngine
                 var list = new List<FieldInfo>();
                 for (var x = t; x != typeof(MonoBehaviour) && x != typeof(Behaviour) && x != typeof(Component); x = x.BaseType)
                     list.AddRange(x.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-                        .Where(fi => !fi.IsNotSerialized && !typeof(Delegate).IsAssignableFrom(fi.FieldType)));
+                        .Where(fi => (fi.Attributes & FieldAttributes.NotSerialized) == 0 && !typeof(Delegate).IsAssignableFrom(fi.FieldType)));
                 return s_fields[t] = list.ToArray();
             }
         }

@@ -13,7 +13,6 @@ namespace UnityEngine
         internal static double s_time;
         static readonly Stopwatch s_clock = Stopwatch.StartNew();
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
         public static float time => (float)s_time;
         public static int frameCount { get; private set; }
         public static float realtimeSinceStartup => (float)s_clock.Elapsed.TotalSeconds;
@@ -21,12 +20,11 @@ namespace UnityEngine
         internal static void Advance()
         {
             int fps = Application.targetFrameRate > 0 ? Application.targetFrameRate : 30;
-            unscaledDeltaTime = 1f / fps;
-            deltaTime = unscaledDeltaTime;
+            deltaTime = 1f / fps;
             s_time += (double)deltaTime;
             frameCount++;
         }
-        internal static void Reset() { s_time = 0; deltaTime = unscaledDeltaTime = 0; frameCount = 0; }
+        internal static void Reset() { s_time = 0; deltaTime = 0; frameCount = 0; }
     }
 
     public static class Debug
