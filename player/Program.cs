@@ -37,6 +37,8 @@ public static class Program
             if (wait > 0)
                 Thread.Sleep(wait);
         }
+        // The player's process ends here, with the game's worker threads.
+        Environment.Exit(0);
         return 0;
     }
 }

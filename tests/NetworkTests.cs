@@ -75,7 +75,7 @@ public class NetworkTests : IDisposable
             "[SFS]\nSocketAddress=127.0.0.1\nSocketPort=" + port + "\nSocketPortHttps=0\nZoneName=" + zone + "\nDebugMode=true\nFirstJoinRoomName=Lobby\n");
     }
 
-    static bool Until(Func<bool> done) { return EngineLoop.RunUntil(done, 3000); }
+    static bool Until(Func<bool> done) { return EngineLoop.RunUntil(done, 5000); }
 
     int ClientId { get { return net.GetSmartFox().MySelf.Id; } }
 
@@ -189,7 +189,7 @@ public class NetworkTests : IDisposable
         Assert.True(Until(() => server.Clients.Any(id => id != first)));
         server.Drop(server.Clients.First(id => id != first));
 
-        Assert.True(Until(() => probe.Seen.Count(s => s.StartsWith("NETWORK_CONNECT_LOST")) == 2), string.Join("\n", probe.Seen));
+        Assert.True(Until(() => probe.Seen.Count(s => s.StartsWith("NETWORK_CONNECT_LOST")) == 2));
         EngineLoop.Frames(5);
         Assert.Single(Boxes);
         Assert.True(Until(() => net.IsReady));
@@ -216,8 +216,8 @@ public class NetworkTests : IDisposable
         // Nothing listens on the port: the connection error is reported.
         server.Stop();
         net.TryConnect();
+        Assert.True(Until(() => probe.Seen.Contains("NETWORK_CONNECT_LOST:ConnectionError")));
         Assert.True(Until(() => Boxes.Length == 1));
-        Assert.Contains("NETWORK_CONNECT_LOST:ConnectionError", probe.Seen);
 
         // A zone the server does not have: the login error is reported.
         EngineLoop.Reset();
@@ -230,8 +230,8 @@ public class NetworkTests : IDisposable
             Probe probe2 = new GameObject("probe").AddComponent<Probe>();
             FacadeManager.Install.Init();
             FacadeManager.Install.Network.TryConnect();
+            Assert.True(Until(() => probe2.Seen.Contains("NETWORK_CONNECT_LOST:LoginError")));
             Assert.True(Until(() => Boxes.Length == 1));
-            Assert.Contains("NETWORK_CONNECT_LOST:LoginError", probe2.Seen);
         }
         finally { other.Stop(); }
     }

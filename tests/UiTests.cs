@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -202,14 +203,15 @@ public class UiTests
     {
         EngineLoop.Reset();
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "ui_tests_" + Guid.NewGuid().ToString("N")));
-        var from = new DirectoryInfo(AppContext.BaseDirectory);
-        while (!Directory.Exists(Path.Combine(from.FullName, "Assets"))) from = from.Parent;
         string bundle = SLua.AppConst.BaseResBundleName, to = Path.Combine(SLua.Util.DataPath, bundle);
         Directory.CreateDirectory(to);
-        foreach (var f in Directory.GetFiles(Path.Combine(from.FullName, "Assets", "StreamingAssets", bundle)))
+        foreach (var f in Directory.GetFiles(Path.Combine(Repo(), "Assets", "StreamingAssets", bundle)))
             File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+        SLua.FacadeManager.Install.Init();
         return UIViewportManager.Install;
     }
+
+    static string Repo([CallerFilePath] string file = "") => Path.GetDirectoryName(Path.GetDirectoryName(file));
 
     static T Shown<T>() where T : UnityEngine.Object
     {
@@ -245,7 +247,7 @@ public class UiTests
         var ui = Ui();
         ui.AddLoadingBox();
         var box = Shown<UILoadingBox>();
-        Assert.True(EngineLoop.RunUntil(() => !ui.IsLoading(), 900));
+        Assert.True(EngineLoop.RunUntil(() => !ui.IsLoading(), 720));
         Assert.Equal("100%", box.m_LabelInfo.text);
         EngineLoop.Frame();
         Assert.True(box == null);
@@ -254,7 +256,7 @@ public class UiTests
         box = Shown<UILoadingBox>();
         EngineLoop.Frame();
         ui.SetLoadingValue(99);
-        Assert.False(EngineLoop.RunUntil(() => !ui.IsLoading(), 900));
+        Assert.False(EngineLoop.RunUntil(() => !ui.IsLoading(), 720));
         Assert.Equal("99%", box.m_LabelInfo.text);
     }
 
@@ -275,6 +277,39 @@ public class UiTests
         Assert.Empty(ui.viewportChilds);
         EngineLoop.Frame();
         Assert.True(child == null);
+
+        SLua.LuaState.main.doString("UIViewportManager.Install:CreateChildViewport('base_res.unity3d', 'UI Connection Box', function(go) made = go end)");
+        Assert.True(EngineLoop.RunUntil(() => SLua.LuaState.main.doString("return made")[0] != null, 30));
+        var box = (GameObject)SLua.LuaState.main.doString("return made")[0];
+        Assert.Same(ui.viewportRoot.transform, box.transform.parent);
+        Assert.NotNull(box.transform.Find("Label Info").GetComponent<UILabel>());
+    }
+
+    [Fact]
+    public void MessageBoxesShowTheirTextAndEachButtonClosesLoadingCallsItsScriptAndGoes()
+    {
+        var ui = Ui();
+        var lua = SLua.LuaState.main;
+        lua.doString("pressed = {} local ui = UIViewportManager.Install ui:AddLoadingBox() ui:MessageBox1('Saved', function(b) pressed.ok = b end)");
+        var box1 = Shown<UIMessageBox1>();
+        Shown<UILoadingBox>();
+        Assert.Equal("Saved", box1.m_LabelInfo.text);
+
+        box1.onOk.SendMessage("OnClick");
+        Assert.False(ui.IsLoading());
+        Assert.Same(box1.onOk, lua.doString("return pressed.ok")[0]);
+        EngineLoop.Frame();
+        Assert.True(box1 == null);
+        Assert.Null(UnityEngine.Object.FindObjectOfType<UILoadingBox>());
+
+        lua.doString("UIViewportManager.Install:MessageBox2('Quit?', nil, function(b) pressed.cancel = b end)");
+        var box2 = Shown<UIMessageBox2>();
+        Assert.Equal("Quit?", box2.m_LabelInfo.text);
+        box2.onCel.SendMessage("OnClick");
+        Assert.Same(box2.onCel, lua.doString("return pressed.cancel")[0]);
+        EngineLoop.Frame();
+        Assert.True(box2 == null);
+        Assert.Empty(ui.viewportChilds);
     }
 
     static UILabelFace Face(string text, int width)

@@ -2,17 +2,35 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using ICODES.STUDIO.Web;
 using SLua;
 using UnityEngine;
 using Xunit;
 
-public class WebEffectTests
+public class WebEffectTests : IDisposable
 {
+    public void Dispose() { Environment.SetEnvironmentVariable("UNITY_PLATFORM", null); }
+
     public class SpeedProbe : NcEffectBehaviour
     {
         public float rate = 1f;
         public override void OnUpdateEffectSpeed(float fSpeedRate, bool bRuntime) { rate = fSpeedRate; }
+    }
+
+    // A clean engine on the given platform, with a data path that holds the sample base bundle.
+    static string Start(string platform, [CallerFilePath] string self = "")
+    {
+        EngineLoop.Reset();
+        string dir = Path.Combine(Path.GetTempPath(), "webtests_" + Guid.NewGuid().ToString("N"));
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dir);
+        Environment.SetEnvironmentVariable("UNITY_PLATFORM", platform);
+        Environment.SetEnvironmentVariable("UNITY_IS_EDITOR", "0");
+        string bundle = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(self)), "Assets", "StreamingAssets", AppConst.BaseResBundleName);
+        Directory.CreateDirectory(Util.DataPath + AppConst.BaseResBundleName);
+        foreach (string f in Directory.GetFiles(bundle)) File.Copy(f, Path.Combine(Util.DataPath + AppConst.BaseResBundleName, Path.GetFileName(f)));
+        FacadeManager.Install.Init();
+        return dir;
     }
 
     static string Logged(Action a)
@@ -22,6 +40,104 @@ public class WebEffectTests
         Console.SetOut(log);
         try { a(); } finally { Console.SetOut(was); }
         return log.ToString();
+    }
+
+    static T[] All<T>() where T : UnityEngine.Object => UnityEngine.Object.FindObjectsOfType<T>();
+
+    const string WebBox = @"object Root
+component UIWebViewPage
+prefabWebPc = @Root/Web
+object Root/Web
+component WebViewWindows
+webBackground = @Root/Web/Background:UITexture
+top_left = @Root/Web/TopLeft:Transform
+bottom_right = @Root/Web/BottomRight:Transform
+object Root/Web/Background
+component UITexture
+object Root/Web/TopLeft
+component Transform
+localPosition = (-1,0.5,0)
+object Root/Web/BottomRight
+component Transform
+localPosition = (1,-0.5,0)
+";
+
+    [Fact]
+    public void DemoButtonOpensAWebPageThroughTheDesktopView()
+    {
+        string dir = Start("LinuxPlayer");
+        Screen.SetResolution(1440, 720, false);
+        var cam = new GameObject("UI Camera").AddComponent<UICamera>().GetComponent<Camera>();
+        cam.orthographic = true;
+        cam.orthographicSize = 1;
+        Directory.CreateDirectory(dir + "/ui.unity3d");
+        File.WriteAllText(dir + "/ui.unity3d/Web Box.prefab", WebBox);
+        var demo = new GameObject("Demo").AddComponent<WebViewDemo>();
+        demo.prefabViewBox = AssetBundle.LoadFromFile(dir + "/ui.unity3d").LoadAsset<GameObject>("Web Box");
+
+        string log = Logged(demo.OnButtonOpenUrl);
+        var page = demo.GetComponentInChildren<UIWebViewPage>();
+        var view = page.GetComponentInChildren<WWebView>();
+        var background = page.GetComponentInChildren<UITexture>();
+        Assert.Contains("top=180, left=360, bottom=180, right=360   t_w=720, t_h=360", log);
+        Assert.Same(background.mainTexture, view.texture);
+        Assert.Equal(new[] { 720, 360, 720, 360 }, new[] { view.texture.width, view.texture.height, background.width, background.height });
+        Assert.Equal("baidu.com", view.url);
+        Assert.False(view.visible);
+        background.alpha = 0;
+
+        log = Logged(() => EngineLoop.Frame());
+        Assert.Contains("OnNavigationCompleted : baidu.com", log);
+        Assert.Equal(1f, background.alpha);
+
+        // The page's link to wwebview://loadstring/ loads the demo HTML and shows the view.
+        view.Navigate("wwebview://loadstring/");
+        EngineLoop.Frame();
+        Assert.Contains("Hello WWebView", view.html);
+        Assert.True(view.visible);
+
+        // A new URL gets a new texture; closing the page stops its load.
+        var first = view.texture;
+        page.OpenUrl("file://" + dir + "/none.html");
+        Assert.NotSame(first, view.texture);
+        page.CloseUrl();
+        log = Logged(() => EngineLoop.Frame());
+        Assert.DoesNotContain("OnNavigation", log);
+    }
+
+    [Fact]
+    public void WechatLoginClosesTheLoadingBoxWhenThePageLoads()
+    {
+        string dir = Start("LinuxPlayer");
+        File.WriteAllText(dir + "/login.html", "<p>scan</p>");
+        var go = new GameObject("Wechat");
+        var login = go.AddComponent<WeViewWechatLogin>();
+        login.webBackground = new GameObject("Background").AddComponent<UITexture>();
+
+        login.OpenUrl("file://" + dir + "/login.html");
+        Assert.True(UIViewportManager.Install.IsLoading());
+        Assert.Equal(new[] { 640, 600 }, new[] { login.webBackground.mainTexture.width, login.webBackground.mainTexture.height });
+        EngineLoop.Frames(3);
+
+        Assert.False(UIViewportManager.Install.IsLoading());
+        Assert.Empty(All<UILoadingBox>());
+        Assert.Equal("<p>scan</p>", go.GetComponent<WWebView>().html);
+        Assert.Equal(1f, login.webBackground.alpha);
+    }
+
+    [Fact]
+    public void WechatLoginKeepsTheLoadingBoxWhenThePageFails()
+    {
+        string dir = Start("LinuxPlayer");
+        var login = new GameObject("Wechat").AddComponent<WeViewWechatLogin>();
+        login.webBackground = new GameObject("Background").AddComponent<UITexture>();
+
+        string log = Logged(() => login.OpenUrl("file://" + dir + "/missing.html"));
+        log += Logged(() => EngineLoop.RunUntil(() => All<UILoadingBox>().Length > 0, 50));
+
+        Assert.Contains("OnNavigationFailed : errorcode: 404", log);
+        Assert.True(UIViewportManager.Install.IsLoading());
+        Assert.Single(All<UILoadingBox>());
     }
 
     [Fact]
@@ -52,6 +168,51 @@ public class WebEffectTests
         Assert.Equal("no scheme?a=1", m.rawMessage);
         Assert.Null(m.scheme);
         Assert.Null(m.args);
+    }
+
+    static string RoadSheets(string platform, out string source)
+    {
+        string dir = Start(platform);
+        source = Path.Combine(dir, "server", "R1");
+        Directory.CreateDirectory(source);
+        Directory.CreateDirectory(Util.DataPath + AppConst.ConfigBundleName);
+        File.WriteAllText(Util.DataPath + AppConst.ConfigBundleName + "/" + AppConst.ClientConfigName, "[FiveStars]\n下载路单=file://" + dir + "/server/\n");
+        return dir;
+    }
+
+    static string BoxText() => All<UIMessageBox1>().Single().m_LabelInfo.text;
+
+    [Fact]
+    public void RoadSheetIsDownloadedIntoThePlatformFolder()
+    {
+        string dir = RoadSheets("IPhonePlayer", out string source);
+        File.WriteAllBytes(source + "/第00042轮牌路.zip", new byte[] { 80, 75, 5, 6 });
+        var download = new GameObject("Download").AddComponent<FiveStarsDownload>();
+
+        download.DownloadZipPath("R1", 42);
+        Assert.True(UIViewportManager.Install.IsLoading());
+        Assert.True(EngineLoop.RunUntil(() => All<UIMessageBox1>().Length > 0, 200));
+
+        string saved = dir + "/五星牌路/R1/第00042轮牌路.zip";
+        Assert.Equal(new byte[] { 80, 75, 5, 6 }, File.ReadAllBytes(saved));
+        Assert.Equal("R1 第42轮\n存储路径:" + saved + "\n本轮路单下载成功!", BoxText());
+        Assert.False(UIViewportManager.Install.IsLoading());
+
+        File.WriteAllText(source + "/第00042轮密码.txt", "1234");
+        download.DownloadPasswordFile("R1", 42);
+        Assert.True(EngineLoop.RunUntil(() => File.Exists(dir + "/五星牌路/R1/第00042轮密码.txt"), 200));
+        Assert.Equal("1234", File.ReadAllText(dir + "/五星牌路/R1/第00042轮密码.txt"));
+    }
+
+    [Fact]
+    public void MissingRoadSheetShowsTheFailureBox()
+    {
+        RoadSheets("IPhonePlayer", out _);
+        new GameObject("Download").AddComponent<FiveStarsDownload>().DownloadZipPath("R1", 7);
+
+        Assert.True(EngineLoop.RunUntil(() => All<UIMessageBox1>().Length > 0, 200));
+        Assert.Equal("路单文件:第00007轮牌路.zip下载失败!", BoxText());
+        Assert.False(UIViewportManager.Install.IsLoading());
     }
 
     [Fact]
@@ -88,5 +249,29 @@ public class WebEffectTests
         go.AddComponent<NcDontActive>();
         EngineLoop.Frame();
         Assert.True(go == null);
+    }
+
+    [Fact]
+    public void RealQuitDestroysTheManagersOnePerFrameThenQuits()
+    {
+        Start("LinuxPlayer");
+        ApplicationRealQuit.is_real_quit = false;
+        var facade = FacadeManager.Install;
+        var bundles = AssetBundleManager.Install.gameObject;
+        var order = new UnityEngine.Object[] { bundles, facade.Thread, facade.Resource, facade.AudioManager, facade.Download, facade.Network, facade };
+
+        ApplicationRealQuit.OnRealQuit();
+        EngineLoop.Frame();
+        ApplicationRealQuit.OnRealQuit();
+        Assert.Single(All<ApplicationRealQuit>());
+        var gone = new List<int>();
+        for (int i = 0; i < 12 && !EngineLoop.QuitRequested; i++)
+        {
+            gone.Add(order.Count(o => o == null));
+            EngineLoop.Frame();
+        }
+        // The missing main Lua behaviour takes its frame too.
+        Assert.Equal(new[] { 1, 1, 2, 3, 4, 5, 6, 7, 7, 7 }, gone);
+        Assert.True(EngineLoop.QuitRequested);
     }
 }

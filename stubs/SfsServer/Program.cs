@@ -11,10 +11,10 @@ namespace SfsServer
 		{
 			string config = Path.Combine(AppContext.BaseDirectory, "server.ini");
 			int port = -1;
-			for (int i = 0; i + 1 < args.Length; i += 2)
+			for (int i = 0; i < args.Length; i += 2)
 			{
-				if (args[i] == "--config") config = args[i + 1];
-				else if (args[i] == "--port") port = int.Parse(args[i + 1]);
+				if (i + 1 < args.Length && args[i] == "--config") config = args[i + 1];
+				else if (i + 1 < args.Length && args[i] == "--port") port = int.Parse(args[i + 1]);
 				else { Console.Error.WriteLine("usage: SfsServer [--config server.ini] [--port N]"); return 2; }
 			}
 			GameServer server = new GameServer(File.ReadAllText(config), port);

@@ -77,10 +77,8 @@ namespace ICODES.STUDIO.Web
         // Drops the load in progress, so it neither completes nor fails.
         public void Stop() { loading = null; }
 
-        // Mouse input reaches no page; the last event is kept.
-        public int[] lastInput { get; private set; }
-
-        public void InputEvent(int state, int deltaX, int x, int y) { lastInput = new[] { state, deltaX, x, y }; }
+        // No page to take mouse input.
+        public void InputEvent(int state, int deltaX, int x, int y) { }
 
         void Load()
         {

@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using SfsServer;
+using SLua;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// The start: the boot screen from GameInstall to the Login scene on the shipped content, and the
+// in-game update screen.
+public class BootTests : IDisposable
+{
+    public class Spy : NotiObject
+    {
+        public readonly List<string> Seen = new List<string>();
+        public Func<string> Status = () => "";
+        void Awake() { RegisterMessage(this); }
+        public override void OnMessage(SLua.Message message) { Seen.Add(message.Name + "=" + Status()); }
+    }
+
+    static string Root([CallerFilePath] string file = "") { return Path.GetDirectoryName(Path.GetDirectoryName(file)); }
+    readonly string data = Path.Combine(Path.GetTempPath(), "boot_" + Guid.NewGuid().ToString("N"));
+    readonly GameServer server = new GameServer(File.ReadAllText(Path.Combine(Root(), "stubs", "SfsServer", "server.ini")));
+
+    public BootTests()
+    {
+        EngineLoop.Reset();
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", data);
+        Environment.SetEnvironmentVariable("UNITY_DATA_PATH", data);
+        Environment.SetEnvironmentVariable("UNITY_IS_EDITOR", "0");
+        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS_PATH", Path.Combine(Root(), "Assets", "StreamingAssets"));
+        Environment.SetEnvironmentVariable("GAME_RESOURCE_URL", new Uri(Path.Combine(Root(), "Assets", "ResourceServer") + "/").AbsoluteUri);
+        server.Start();
+    }
+
+    public void Dispose()
+    {
+        EngineLoop.Reset();
+        server.Stop();
+        Environment.SetEnvironmentVariable("GAME_RESOURCE_URL", null);
+        if (Directory.Exists(data)) Directory.Delete(data, true);
+    }
+
+    static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
+
+    // One start of the player: the first scene's object, frames until the Login scene is loaded.
+    (List<string> seen, List<float> bars) Start()
+    {
+        EngineLoop.Reset();
+        var install = new GameObject("GameInstall").AddComponent<GameInstall>();
+        install.progress_middle = new Texture2D(16, 20);
+        var spy = new GameObject("spy").AddComponent<Spy>();
+        spy.Status = () => Field<string>(install, "str_main_infomation");
+        var bars = new List<float>();
+        Assert.True(EngineLoop.RunUntil(() =>
+        {
+            foreach (var bar in EngineLoop.Gui.Where(g => g.texture == install.progress_middle))
+                bars.Add(bar.rect.width / Screen.width);
+            return SceneManager.GetActiveScene().name == "Login";
+        }, 3000));
+        return (spy.Seen, bars);
+    }
+
+    [Fact]
+    public void BootExtractsUpdatesRunsMainLuaReachesTheServerAndLoadsLogin()
+    {
+        var (seen, bars) = Start();
+
+        int files = File.ReadAllLines(Path.Combine(Root(), "Assets", "StreamingAssets", "files.txt")).Length;
+        Assert.Equal("EXTRACT_RESOURCE_START=正在进行资源版本检查", seen[0]);
+        Assert.Contains("EXTRACT_RESOURCE=检查资源文件总数(" + files + ")", seen);
+        Assert.Contains("UPDATE_RESOURCE_COUNT=开始进行资源更新", seen);
+        Assert.Contains(seen, s => s.StartsWith("DOWNLOAD_PROGRESS=正在更新("));
+        // main.lua ran (the downloaded one) before the game server was reached.
+        Assert.Equal(File.ReadAllText(Path.Combine(Root(), "Assets", "ResourceServer", "lua.unity3d", "main.lua")),
+            File.ReadAllText(Path.Combine(Util.DataPath, "lua.unity3d", "main.lua")));
+        Assert.True(seen.IndexOf("NETWORK_CONNECT_START=正在获取服务器列表") < seen.IndexOf("NETWORK_CONNECT_ENDED=正在获取服务器列表"));
+        // The bar passes through its bands: check, update, initial resources, then the scene.
+        Assert.Contains(bars, b => b > 0 && b <= 0.25f);
+        Assert.Contains(bars, b => b >= 0.25f && b <= 0.75f);
+        Assert.Contains(bars, b => b == 0.8f);
+        Assert.True(bars.Last() >= 0.85f);
+        int loads = seen.SkipWhile(s => !s.StartsWith("UPDATE_RESOURCE_START")).TakeWhile(s => !s.StartsWith("NETWORK_CONNECT_ENDED")).Count(s => s.StartsWith("RESOURCE_BUNDLE_LOAD"));
+        Assert.Equal(loads, PlayerPrefs.GetInt(GameInstall.LOADING_COUNT_MAX_KEY, -1));
+
+        var (again, _) = Start();
+        Assert.DoesNotContain(again, s => s.StartsWith("EXTRACT_RESOURCE") || s.StartsWith("DOWNLOAD_START"));
+        Assert.Contains(again, s => s.StartsWith("UPDATE_RESOURCE_ENDED"));
+    }
+
+    // The in-game update screen with its prefab's objects, for the logged-in player.
+    UpdateProgressRoot UpdateScreen()
+    {
+        Start();
+        NetworkManager net = NetworkManager.Install;
+        var login = Sfs2X.Entities.Data.SFSObject.NewInstance();
+        login.PutUtfString(ParamKey.REQUEST_KEY, "账号登录");
+        net.GetSmartFox().Send(new Sfs2X.Requests.ExtensionRequest(RequestCode.GAME_CLIENT_LOGIN, login, net.GetLastJoinRoom()));
+        Assert.True(EngineLoop.RunUntil(() => net.SelfLogined, 3000));
+        long id = net.GetSelfData().GetLong("ID");
+        PlayerPrefs.SetString("NextLoadingGroup" + id, "Lobby");
+        PlayerPrefs.SetString("NextLoadingScene" + id, "Lobby");
+        // A resource server that has the next scene, which the client lacks.
+        string server = Path.Combine(data, "server");
+        foreach (string f in Directory.GetFiles(Path.Combine(Root(), "Assets", "ResourceServer"), "*", SearchOption.AllDirectories))
+        {
+            string to = Path.Combine(server, Path.GetRelativePath(Path.Combine(Root(), "Assets", "ResourceServer"), f));
+            Directory.CreateDirectory(Path.GetDirectoryName(to));
+            File.Copy(f, to);
+        }
+        Directory.CreateDirectory(Path.Combine(server, "lobby_scene.unity3d"));
+        File.WriteAllText(Path.Combine(server, "lobby_scene.unity3d", "Lobby"), "scene placeholder\n");
+        File.AppendAllText(Path.Combine(server, "files.txt"), "lobby_scene.unity3d/Lobby|" + Util.md5file(Path.Combine(server, "lobby_scene.unity3d", "Lobby")) + "|18\n");
+        Environment.SetEnvironmentVariable("GAME_RESOURCE_URL", new Uri(server + "/").AbsoluteUri);
+
+        var root = new GameObject("UI Update Progress");
+        var bar = Child(Child(root, "Anchor Buttom Left"), "Progress Bar");
+        bar.AddComponent<UISlider>();
+        Child(bar, "Background").AddComponent<UISprite>();
+        Child(bar, "Foreground").AddComponent<UISprite>();
+        Child(Child(root, "Anchor Center"), "Label Speed Info").AddComponent<UILabel>();
+        Child(root.transform.Find("Anchor Center").gameObject, "Label Loading Info").AddComponent<UILabel>();
+        return root.AddComponent<UpdateProgressRoot>();
+    }
+
+    static GameObject Child(GameObject parent, string name)
+    {
+        var go = new GameObject(name);
+        go.transform.SetParent(parent.transform);
+        return go;
+    }
+
+    [Fact]
+    public void UpdateScreenUpdatesTheSavedGroupThenLoadsTheNextScene()
+    {
+        UpdateProgressRoot screen = UpdateScreen();
+        UILabel info = null;
+        var texts = new List<string>();
+        EngineLoop.Frame();
+        info = Util.Child(screen.gameObject, "Anchor Center/Label Loading Info").GetComponent<UILabel>();
+        Assert.True(EngineLoop.RunUntil(() => { texts.Add(info.text); return SceneManager.GetActiveScene().name == "Lobby"; }, 200));
+        Assert.Contains(texts, t => t.StartsWith("正在更新游戏资源包("));
+        Assert.Contains(texts, t => t.StartsWith("正在加载游戏资源(不消耗流量)"));
+        Assert.True(File.Exists(Path.Combine(Util.DataPath, "lobby_scene.unity3d", "Lobby")));
+        Assert.True(texts.Count >= 88);
+        Assert.Equal(1f, Util.Child(screen.gameObject, "Anchor Buttom Left/Progress Bar").GetComponent<UISlider>().value, 1);
+    }
+
+    [Fact]
+    public void OutsideProgressDrivesTheBarAndTheHandlerMovesOn()
+    {
+        UpdateProgressRoot screen = UpdateScreen();
+        EngineLoop.Frame();
+        UILabel info = Util.Child(screen.gameObject, "Anchor Center/Label Loading Info").GetComponent<UILabel>();
+        Assert.True(EngineLoop.RunUntil(() => info.text.StartsWith("正在加载游戏资源"), 80));
+        screen.UpdateProgress(0.4);
+        EngineLoop.Frames(120);
+        Assert.Equal(0.4f, Util.Child(screen.gameObject, "Anchor Buttom Left/Progress Bar").GetComponent<UISlider>().value, 3);
+        Assert.Equal("Login", SceneManager.GetActiveScene().name);
+        screen.HandleToNextScene();
+        Assert.True(EngineLoop.RunUntil(() => SceneManager.GetActiveScene().name == "Lobby", 30));
+    }
+}
