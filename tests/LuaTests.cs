@@ -68,8 +68,8 @@ public class LuaTests
         Run("bindRuns = nil boxValue = nil");
         var go = new GameObject("bound");
         go.AddComponent<LuaBindObject>().lua_file = "bind.lua";
-        var empty = new GameObject("empty").AddComponent<LuaBindObject>();
-        empty.lua_file = "";
+        var empty = new GameObject("empty");
+        empty.AddComponent<LuaBindObject>().lua_file = "";
         go.AddComponent<UINormalBox>().lua_file = "box.lua";
 
         EngineLoop.Frame();
@@ -77,7 +77,8 @@ public class LuaTests
         Assert.Empty(EngineLoop.Exceptions);
         Assert.Equal(new object[] { 1L, "from module" }, Run("return bindRuns, boxValue"));
         Assert.Null(go.GetComponent<LuaBindObject>());
-        Assert.True(empty == null);
+        Assert.Null(empty.GetComponent<LuaBindObject>());
+        Assert.Null(empty.GetComponent<LuaBehaviour>());
         Assert.NotNull(go.GetComponent<UINormalBox>());
     }
 

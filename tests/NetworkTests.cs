@@ -37,7 +37,7 @@ public class NetworkTests : IDisposable
     readonly string dir = Path.Combine(Path.GetTempPath(), "nettests_" + Guid.NewGuid().ToString("N"));
     readonly GameServer server = new GameServer(ServerIni, 0);
     readonly Probe probe;
-    NetworkManager net;
+    readonly NetworkManager net;
 
     public NetworkTests()
     {
