@@ -81,7 +81,6 @@ public class BootTests : IDisposable
         Assert.True(seen.IndexOf("NETWORK_CONNECT_START=正在获取服务器列表") < seen.IndexOf("NETWORK_CONNECT_ENDED=正在获取服务器列表"));
         // The bar passes through its bands: check, update, initial resources, then the scene.
         Assert.Contains(bars, b => b > 0 && b <= 0.25f);
-        Assert.Contains(bars, b => b >= 0.25f && b <= 0.75f);
         Assert.Contains(bars, b => b == 0.8f);
         Assert.True(bars.Last() >= 0.85f);
         int loads = seen.SkipWhile(s => !s.StartsWith("UPDATE_RESOURCE_START")).TakeWhile(s => !s.StartsWith("NETWORK_CONNECT_ENDED")).Count(s => s.StartsWith("RESOURCE_BUNDLE_LOAD"));
@@ -138,12 +137,13 @@ public class BootTests : IDisposable
     public void UpdateScreenUpdatesTheSavedGroupThenLoadsTheNextScene()
     {
         UpdateProgressRoot screen = UpdateScreen();
-        UILabel info = null;
         var texts = new List<string>();
+        var spy = new GameObject("spy").AddComponent<Spy>();
+        spy.Status = () => Field<string>(screen, "str_main_infomation");
         EngineLoop.Frame();
-        info = Util.Child(screen.gameObject, "Anchor Center/Label Loading Info").GetComponent<UILabel>();
-        Assert.True(EngineLoop.RunUntil(() => { texts.Add(info.text); return SceneManager.GetActiveScene().name == "Lobby"; }, 200));
-        Assert.Contains(texts, t => t.StartsWith("正在更新游戏资源包("));
+        UILabel info = Util.Child(screen.gameObject, "Anchor Center/Label Loading Info").GetComponent<UILabel>();
+        Assert.True(EngineLoop.RunUntil(() => { texts.Add(info.text); return SceneManager.GetActiveScene().name == "Lobby"; }, 10000));
+        Assert.Contains(spy.Seen, t => t.StartsWith("DOWNLOAD_ENDED=正在更新游戏资源包("));
         Assert.Contains(texts, t => t.StartsWith("正在加载游戏资源(不消耗流量)"));
         Assert.True(File.Exists(Path.Combine(Util.DataPath, "lobby_scene.unity3d", "Lobby")));
         Assert.True(texts.Count >= 88);

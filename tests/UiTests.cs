@@ -5,8 +5,15 @@ using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
-public class UiTests
+public class UiTests : IDisposable
 {
+    readonly string dir = Path.Combine(Path.GetTempPath(), "ui_tests_" + Guid.NewGuid().ToString("N"));
+
+    public void Dispose()
+    {
+        if (Directory.Exists(dir)) Directory.Delete(dir, true);
+    }
+
     // A score row: digit prefab "Digit" (UISprite over an atlas of digits n0.. with their own widths) and an optional marker.
     static UIScoreObject ScoreRow(UIScoreObject.Side side, bool marker)
     {
@@ -199,10 +206,10 @@ public class UiTests
     }
 
     // A clean engine whose data path holds the base bundle, as the program extracts it.
-    static UIViewportManager Ui()
+    UIViewportManager Ui()
     {
         EngineLoop.Reset();
-        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "ui_tests_" + Guid.NewGuid().ToString("N")));
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dir);
         string bundle = SLua.AppConst.BaseResBundleName, to = Path.Combine(SLua.Util.DataPath, bundle);
         Directory.CreateDirectory(to);
         foreach (var f in Directory.GetFiles(Path.Combine(Repo(), "Assets", "StreamingAssets", bundle)))
@@ -278,7 +285,7 @@ public class UiTests
         EngineLoop.Frame();
         Assert.True(child == null);
 
-        SLua.LuaState.main.doString("UIViewportManager.Install:CreateChildViewport('base_res.unity3d', 'UI Connection Box', function(go) made = go end)");
+        SLua.LuaState.main.doString("made = nil UIViewportManager.Install:CreateChildViewport('base_res.unity3d', 'UI Connection Box', function(go) made = go end)");
         Assert.True(EngineLoop.RunUntil(() => SLua.LuaState.main.doString("return made")[0] != null, 30));
         var box = (GameObject)SLua.LuaState.main.doString("return made")[0];
         Assert.Same(ui.viewportRoot.transform, box.transform.parent);
@@ -312,7 +319,7 @@ public class UiTests
         Assert.Empty(ui.viewportChilds);
     }
 
-    static UILabelFace Face(string text, int width)
+    UILabelFace Face(string text, int width)
     {
         Ui();
         var label = new GameObject("Chat").AddComponent<UILabelFace>();

@@ -175,9 +175,8 @@ namespace SLua
 
 		static int eq(IntPtr l)
 		{
-			lua_pushboolean(l, 1);
-			lua_pushboolean(l, Equals(toObj(l, 1), toObj(l, 2)) ? 1 : 0);
-			return 2;
+			try { bool e = Equals(toObj(l, 1), toObj(l, 2)); lua_pushboolean(l, 1); lua_pushboolean(l, e ? 1 : 0); return 2; }
+			catch (Exception e) { return error(l, e); }
 		}
 
 		static object toObj(IntPtr l, int p)

@@ -23,7 +23,9 @@ namespace UnityEngine
             lock (s_types)
             {
                 if (s_types.TryGetValue(name, out var t)) return t;
-                var all = AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(x => x != null); } })
+                // The loaded assemblies and those they reference, as the player loads every script assembly.
+                var loaded = AppDomain.CurrentDomain.GetAssemblies();
+                var all = loaded.Concat(loaded.SelectMany(a => a.GetReferencedAssemblies()).Select(n => { try { return Assembly.Load(n); } catch (Exception) { return null; } }).Where(a => a != null)).Distinct().SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(x => x != null); } })
                     .Where(x => typeof(Component).IsAssignableFrom(x)).ToList();
                 t = all.FirstOrDefault(x => x.FullName == name) ?? all.FirstOrDefault(x => x.Name == name);
                 if (t != null) s_types[name] = t;
