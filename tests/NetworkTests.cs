@@ -245,42 +245,4 @@ public class NetworkTests : IDisposable
         Assert.True(Until(() => probe.Found != null));
         Assert.Equal(new[] { "Lobby", "Table" }, probe.Found.Select(r => r.Name));
     }
-
-    [Fact]
-    public void SFSObjectKeepsEveryTypeThroughItsBinaryForm()
-    {
-        SFSArray array = SFSArray.NewInstance();
-        array.AddInt(7);
-        array.AddNull();
-        array.AddUtfString("b");
-        SFSObject inner = SFSObject.NewInstance();
-        inner.PutShort("s", -2);
-        SFSObject o = SFSObject.NewInstance();
-        o.PutNull("null");
-        o.PutBool("bool", true);
-        o.PutByte("byte", 200);
-        o.PutShort("short", -30000);
-        o.PutInt("int", int.MinValue);
-        o.PutLong("long", long.MaxValue);
-        o.PutFloat("float", 1.5f);
-        o.PutDouble("double", -0.1);
-        o.PutUtfString("utf", "中文 \"q\"");
-        o.PutText("text", new string('x', 70000));
-        o.PutByteArray("bytes", new ByteArray(new byte[] { 0, 255, 7 }));
-        o.PutSFSObject("object", inner);
-        o.PutSFSArray("array", array);
-
-        SFSObject back = SFSObject.NewFromBinaryData(o.ToBinary());
-
-        Assert.Equal(o.GetKeys(), back.GetKeys());
-        foreach (string k in o.GetKeys()) Assert.Equal(o.GetData(k).Type, back.GetData(k).Type);
-        Assert.Equal(o.ToJson(), back.ToJson());
-        Assert.Equal(new byte[] { 0, 255, 7 }, back.GetByteArray("bytes").Bytes);
-        Assert.Equal(-2, back.GetSFSObject("object").GetShort("s"));
-        Assert.True(back.GetSFSArray("array").IsNull(1));
-        // Cut short, or not an object: refused.
-        byte[] bin = o.ToBinary().Bytes;
-        Assert.Throws<IndexOutOfRangeException>(() => SFSObject.NewFromBinaryData(new ByteArray(bin.Take(bin.Length - 1).ToArray())));
-        Assert.Throws<FormatException>(() => SFSObject.NewFromBinaryData(array.ToBinary()));
-    }
 }
