@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using SfsServer;
 using SLua;
 using UnityEngine;
@@ -22,9 +21,8 @@ public class BootTests : IDisposable
         public override void OnMessage(SLua.Message message) { Seen.Add(message.Name + "=" + Status()); }
     }
 
-    static string Root([CallerFilePath] string file = "") { return Path.GetDirectoryName(Path.GetDirectoryName(file)); }
     readonly string data = Path.Combine(Path.GetTempPath(), "boot_" + Guid.NewGuid().ToString("N"));
-    readonly GameServer server = new GameServer(File.ReadAllText(Path.Combine(Root(), "stubs", "SfsServer", "server.ini")));
+    readonly GameServer server = new GameServer(File.ReadAllText(Path.Combine(Repo.Root, "stubs", "SfsServer", "server.ini")));
 
     public BootTests()
     {
@@ -32,8 +30,8 @@ public class BootTests : IDisposable
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", data);
         Environment.SetEnvironmentVariable("UNITY_DATA_PATH", data);
         Environment.SetEnvironmentVariable("UNITY_IS_EDITOR", "0");
-        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS_PATH", Path.Combine(Root(), "Assets", "StreamingAssets"));
-        Environment.SetEnvironmentVariable("GAME_RESOURCE_URL", new Uri(Path.Combine(Root(), "Assets", "ResourceServer") + "/").AbsoluteUri);
+        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS_PATH", Path.Combine(Repo.Root, "Assets", "StreamingAssets"));
+        Environment.SetEnvironmentVariable("GAME_RESOURCE_URL", new Uri(Path.Combine(Repo.Root, "Assets", "ResourceServer") + "/").AbsoluteUri);
         server.Start();
     }
 
@@ -70,13 +68,13 @@ public class BootTests : IDisposable
     {
         var (seen, bars) = Start();
 
-        int files = File.ReadAllLines(Path.Combine(Root(), "Assets", "StreamingAssets", "files.txt")).Length;
+        int files = File.ReadAllLines(Path.Combine(Repo.Root, "Assets", "StreamingAssets", "files.txt")).Length;
         Assert.Equal("EXTRACT_RESOURCE_START=正在进行资源版本检查", seen[0]);
         Assert.Contains("EXTRACT_RESOURCE=检查资源文件总数(" + files + ")", seen);
         Assert.Contains("UPDATE_RESOURCE_COUNT=开始进行资源更新", seen);
         Assert.Contains(seen, s => s.StartsWith("DOWNLOAD_PROGRESS=正在更新("));
         // main.lua ran (the downloaded one) before the game server was reached.
-        Assert.Equal(File.ReadAllText(Path.Combine(Root(), "Assets", "ResourceServer", "lua.unity3d", "main.lua")),
+        Assert.Equal(File.ReadAllText(Path.Combine(Repo.Root, "Assets", "ResourceServer", "lua.unity3d", "main.lua")),
             File.ReadAllText(Path.Combine(Util.DataPath, "lua.unity3d", "main.lua")));
         Assert.True(seen.IndexOf("NETWORK_CONNECT_START=正在获取服务器列表") < seen.IndexOf("NETWORK_CONNECT_ENDED=正在获取服务器列表"));
         // The bar passes through its bands: check, update, initial resources, then the scene.
@@ -105,12 +103,7 @@ public class BootTests : IDisposable
         PlayerPrefs.SetString("NextLoadingScene" + id, "Lobby");
         // A resource server that has the next scene, which the client lacks.
         string server = Path.Combine(data, "server");
-        foreach (string f in Directory.GetFiles(Path.Combine(Root(), "Assets", "ResourceServer"), "*", SearchOption.AllDirectories))
-        {
-            string to = Path.Combine(server, Path.GetRelativePath(Path.Combine(Root(), "Assets", "ResourceServer"), f));
-            Directory.CreateDirectory(Path.GetDirectoryName(to));
-            File.Copy(f, to);
-        }
+        Repo.Copy("Assets/ResourceServer", server);
         Directory.CreateDirectory(Path.Combine(server, "lobby_scene.unity3d"));
         File.WriteAllText(Path.Combine(server, "lobby_scene.unity3d", "Lobby"), "scene placeholder\n");
         File.AppendAllText(Path.Combine(server, "files.txt"), "lobby_scene.unity3d/Lobby|" + Util.md5file(Path.Combine(server, "lobby_scene.unity3d", "Lobby")) + "|18\n");

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using Sfs2X.Entities;
 using Sfs2X.Entities.Data;
 using Sfs2X.Requests;
@@ -46,13 +45,7 @@ public class NetworkTests : IDisposable
         typeof(ConnectTryAgain).GetField("IsTryagain", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dir);
         Environment.SetEnvironmentVariable("UNITY_IS_EDITOR", "0");
-        string assets = Path.Combine(RepoRoot(), "Assets", "StreamingAssets");
-        foreach (string f in Directory.GetFiles(assets, "*", SearchOption.AllDirectories))
-        {
-            string to = Path.Combine(Util.DataPath, Path.GetRelativePath(assets, f));
-            Directory.CreateDirectory(Path.GetDirectoryName(to));
-            File.Copy(f, to);
-        }
+        Repo.Copy("Assets/StreamingAssets", Util.DataPath);
         server.Start();
         WriteServerConfig(server.Port);
         probe = new GameObject("probe").AddComponent<Probe>();
@@ -66,8 +59,6 @@ public class NetworkTests : IDisposable
         server.Stop();
         Directory.Delete(dir, true);
     }
-
-    static string RepoRoot([CallerFilePath] string file = "") { return Path.GetDirectoryName(Path.GetDirectoryName(file)); }
 
     static void WriteServerConfig(int port, string zone = "TestZone")
     {

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -210,15 +209,11 @@ public class UiTests : IDisposable
     {
         EngineLoop.Reset();
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dir);
-        string bundle = SLua.AppConst.BaseResBundleName, to = Path.Combine(SLua.Util.DataPath, bundle);
-        Directory.CreateDirectory(to);
-        foreach (var f in Directory.GetFiles(Path.Combine(Repo(), "Assets", "StreamingAssets", bundle)))
-            File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+        string bundle = SLua.AppConst.BaseResBundleName;
+        Repo.Copy("Assets/StreamingAssets/" + bundle, Path.Combine(SLua.Util.DataPath, bundle));
         SLua.FacadeManager.Install.Init();
         return UIViewportManager.Install;
     }
-
-    static string Repo([CallerFilePath] string file = "") => Path.GetDirectoryName(Path.GetDirectoryName(file));
 
     static T Shown<T>() where T : UnityEngine.Object
     {

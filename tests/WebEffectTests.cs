@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using ICODES.STUDIO.Web;
 using SLua;
 using UnityEngine;
@@ -19,16 +18,14 @@ public class WebEffectTests : IDisposable
     }
 
     // A clean engine on the given platform, with a data path that holds the sample base bundle.
-    static string Start(string platform, [CallerFilePath] string self = "")
+    static string Start(string platform)
     {
         EngineLoop.Reset();
         string dir = Path.Combine(Path.GetTempPath(), "webtests_" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dir);
         Environment.SetEnvironmentVariable("UNITY_PLATFORM", platform);
         Environment.SetEnvironmentVariable("UNITY_IS_EDITOR", "0");
-        string bundle = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(self)), "Assets", "StreamingAssets", AppConst.BaseResBundleName);
-        Directory.CreateDirectory(Util.DataPath + AppConst.BaseResBundleName);
-        foreach (string f in Directory.GetFiles(bundle)) File.Copy(f, Path.Combine(Util.DataPath + AppConst.BaseResBundleName, Path.GetFileName(f)));
+        Repo.Copy("Assets/StreamingAssets/" + AppConst.BaseResBundleName, Util.DataPath + AppConst.BaseResBundleName);
         FacadeManager.Install.Init();
         return dir;
     }
