@@ -13,5 +13,5 @@ mkdir -p .run/data
 export UNITY_STREAMING_ASSETS_PATH="$PWD/Assets/StreamingAssets"
 export UNITY_PERSISTENT_DATA_PATH="$PWD/.run/data"
 export UNITY_DATA_PATH="$PWD/.run"
-export GAME_RESOURCE_URL="file://$PWD/Assets/ResourceServer/"
+export GAME_RESOURCE_URL="file://$PWD/ResourceServer/"
 dotnet player/bin/Debug/net10.0/Player.dll "${1:-900}"

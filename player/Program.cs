@@ -8,7 +8,7 @@ using UnityEngine.SceneManagement;
 /// <summary>
 /// The Unity player's part: opens the first scene (a GameObject with GameInstall and its
 /// serialized textures as blank placeholders) and runs frames, paced to the frame rate, until the
-/// game quits or the frame limit (first argument, default 900) is reached. Prints the status line
+/// game quits or the frame limit (first argument, default 900) is reached, then closes. Prints the status line
 /// under the bar and the loaded scene whenever they change.
 /// </summary>
 public static class Program
@@ -37,8 +37,8 @@ public static class Program
             if (wait > 0)
                 Thread.Sleep(wait);
         }
-        // The player's process ends here, with the game's worker threads.
-        Environment.Exit(0);
+        // The player closes: the objects are destroyed, so the managers end their connection and worker thread.
+        EngineLoop.Close();
         return 0;
     }
 }

@@ -25,6 +25,7 @@ public class WebEffectTests : IDisposable
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dir);
         Environment.SetEnvironmentVariable("UNITY_PLATFORM", platform);
         Environment.SetEnvironmentVariable("UNITY_IS_EDITOR", "0");
+        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS_PATH", Path.Combine(Repo.Root, "Assets", "StreamingAssets"));
         Repo.Copy("Assets/StreamingAssets/" + AppConst.BaseResBundleName, Util.DataPath + AppConst.BaseResBundleName);
         FacadeManager.Install.Init();
         return dir;
@@ -92,6 +93,10 @@ localPosition = (1,-0.5,0)
         EngineLoop.Frame();
         Assert.Contains("Hello WWebView", view.html);
         Assert.True(view.visible);
+        // Its wwebview://openfile/ link opens the demo page of the streaming assets.
+        view.Navigate("wwebview://openfile/");
+        EngineLoop.Frame();
+        Assert.Equal(File.ReadAllText(Path.Combine(Repo.Root, "Assets", "StreamingAssets", "demo.html")), view.html);
 
         // A new URL gets a new texture; closing the page stops its load.
         var first = view.texture;

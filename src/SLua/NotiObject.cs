@@ -16,7 +16,7 @@ namespace SLua
 		}
 
 		/// <summary>
-		/// Built fresh on each access, so register and remove always pass the same sixteen names.
+		/// Built fresh on each access, so register and remove always pass the same seventeen names.
 		/// </summary>
 		private static List<string> MessageList { get {
 				List<string> list = new List<string> ();
@@ -30,6 +30,7 @@ namespace SLua
 				list.Add ("DOWNLOAD_START");
 				list.Add ("DOWNLOAD_PROGRESS");
 				list.Add ("DOWNLOAD_ENDED");
+				list.Add ("RESOURCE_BUNDLE_LOAD");
 				list.Add ("NETWORK_CONNECT_START");
 				list.Add ("NETWORK_CONNECT_LOST");
 				list.Add ("NETWORK_CONNECT_ENDED");

@@ -86,9 +86,15 @@ namespace UnityEngine
                 if (b.m_live && b.m_started && !b.m_destroyed) Send(b, message);
         }
 
-        public static void Reset()
+        // The player closing: every object is destroyed (OnDisable, then OnDestroy).
+        public static void Close()
         {
             foreach (var g in s_objects.Where(g => g.transform.m_parent == null).ToArray()) DestroyNow(g);
+        }
+
+        public static void Reset()
+        {
+            Close();
             s_objects.Clear(); s_pendingDestroy.Clear(); s_invokes.Clear(); s_later.Clear(); s_coroutines.Clear(); s_operations.Clear();
             Gui.Clear(); Exceptions.Clear();
             QuitRequested = false;

@@ -10,6 +10,7 @@ namespace UnityEngine
         internal readonly List<Component> m_comps = new List<Component>();
         internal bool m_active = true;
         internal bool m_template; // a prefab asset (or a clone being built): never active, gets no messages
+        internal bool m_keepOnLoad; // DontDestroyOnLoad: survives single-mode scene loads
 
         public GameObject() : this("New Game Object") { }
         public GameObject(string name, params Type[] components)

@@ -196,7 +196,8 @@ namespace UnityEngine.SceneManagement
         public bool IsValid() => isLoaded;
     }
 
-    // Scenes are not built: loading one only checks that a loaded bundle holds it and records its name.
+    // Scenes are not built: loading one checks that a loaded bundle holds it and records its name; a single-mode
+    // load, when it completes, destroys every root object of the old scenes not marked DontDestroyOnLoad.
     public static class SceneManager
     {
         internal static string s_active = "";
@@ -210,7 +211,13 @@ namespace UnityEngine.SceneManagement
                 Debug.LogError("Scene '" + sceneName + "' couldn't be loaded because it has not been added to the build settings or the AssetBundle has not been loaded.");
                 return null;
             }
-            return new AsyncOperation(() => { if (mode == LoadSceneMode.Single) s_active = name; });
+            return new AsyncOperation(() =>
+            {
+                if (mode != LoadSceneMode.Single) return;
+                foreach (var g in EngineLoop.s_objects.Where(g => g.transform.m_parent == null && !g.m_keepOnLoad && !g.m_template).ToArray())
+                    EngineLoop.DestroyNow(g);
+                s_active = name;
+            });
         }
     }
 }

@@ -32,7 +32,14 @@ namespace UnityEngine
         public static void Destroy(Object obj, float t) { if (!Dead(obj)) EngineLoop.Later(t, () => Destroy(obj)); }
         public static void Destroy(Object obj) { if (!Dead(obj)) EngineLoop.s_pendingDestroy.Add(obj); }
         public static void DestroyImmediate(Object obj, bool allowDestroyingAssets = false) => EngineLoop.DestroyNow(obj);
-        public static void DontDestroyOnLoad(Object target) { }
+        // As in Unity: only a root object (or a component on one) is kept when a single-mode scene load completes.
+        public static void DontDestroyOnLoad(Object target)
+        {
+            GameObject go = target as GameObject ?? (target as Component)?.m_go;
+            if (go == null) return;
+            if (go.transform.m_parent != null) Debug.LogWarning("DontDestroyOnLoad only works for root GameObjects or components on root GameObjects.");
+            else go.m_keepOnLoad = true;
+        }
 
         public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
         public static Object FindObjectOfType(Type type) => FindObjectsOfType(type).FirstOrDefault();
