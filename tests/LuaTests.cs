@@ -8,8 +8,6 @@ using Xunit;
 
 public class LuaTests
 {
-    public class Host : MonoBehaviour { }
-
     static string Setup()
     {
         EngineLoop.Reset();
@@ -91,22 +89,19 @@ public class LuaTests
     }
 
     [Fact]
-    public void LuaCoroutineRunsAcrossFramesAndGetsYieldBreakValues()
+    public void LuaCoroutineStartedFromAScriptRunsAcrossFramesAndGetsYieldBreakValues()
     {
         Setup();
-        var host = new GameObject("host").AddComponent<Host>();
         var yieldBreak = Activator.CreateInstance(typeof(UnityExtension).GetNestedType("YieldBreak", BindingFlags.NonPublic), new object[] { new object[] { 7, "x" } });
         LuaState.main["inner"] = Inner(yieldBreak);
-        var f = (LuaFunction)Run(@"steps = {}
-            return function()
+        Run(@"steps = {}
+            SLua.FacadeManager.Install:StartCoroutine(function()
                 steps[#steps + 1] = 'a'
                 coroutine.yield(nil)
                 steps[#steps + 1] = 'b'
                 local n, s = coroutine.yield(inner)
                 steps[#steps + 1] = n .. s
-            end")[0];
-
-        host.StartCoroutine(f);
+            end)");
         var seen = new[] { Run("return table.concat(steps, ',')")[0], null, null, null };
         for (int i = 1; i < 4; i++)
         {

@@ -228,12 +228,12 @@ public class NetworkTests : IDisposable
     }
 
     [Fact]
-    public void FoundRoomsReachTheViews()
+    public void ScriptSearchesRoomsByAVariableAndTheViewsGetThem()
     {
         Connect();
-        net.GetSmartFox().Send(new FindRoomsRequest(new Sfs2X.Entities.Match.MatchExpression("IsUseGold", Sfs2X.Entities.Match.NumberMatch.EQUALS, 0)
-            .Or(Sfs2X.Entities.Match.RoomProperties.NAME, Sfs2X.Entities.Match.StringMatch.STARTS_WITH, "Lob")));
+        LuaState.main.doString(@"local search = SFSFindRoomsRequest(SFSMatchExpression('IsUseGold', SFSNumberMatch.EQUALS, 0))
+            SLua.NetworkManager.Install:GetSmartFox():Send(search)");
         Assert.True(Until(() => probe.Found != null));
-        Assert.Equal(new[] { "Lobby", "Table" }, probe.Found.Select(r => r.Name));
+        Assert.Equal(new[] { "Table" }, probe.Found.Select(r => r.Name));
     }
 }
