@@ -8,8 +8,8 @@ using UnityEngine.SceneManagement;
 /// <summary>
 /// The Unity player's part: opens the first scene (a GameObject with GameInstall and its
 /// serialized textures as blank placeholders) and runs frames, paced to the frame rate, until the
-/// game quits or the frame limit (first argument, default 900) is reached, then closes. Prints the status line
-/// under the bar and the loaded scene whenever they change.
+/// game quits or the frame limit (first argument, default 900) is reached, then closes. Prints the
+/// status line under the bar and the loaded scene whenever they change.
 /// </summary>
 public static class Program
 {

@@ -87,9 +87,11 @@ namespace UnityEngine
         }
 
         // The player closing: every object is destroyed (OnDisable, then OnDestroy).
-        public static void Close()
+        public static void Close() => DestroyRoots(g => true);
+
+        internal static void DestroyRoots(Func<GameObject, bool> which)
         {
-            foreach (var g in s_objects.Where(g => g.transform.m_parent == null).ToArray()) DestroyNow(g);
+            foreach (var g in s_objects.Where(g => g.transform.m_parent == null && which(g)).ToArray()) DestroyNow(g);
         }
 
         public static void Reset()

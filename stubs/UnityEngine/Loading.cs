@@ -214,8 +214,7 @@ namespace UnityEngine.SceneManagement
             return new AsyncOperation(() =>
             {
                 if (mode != LoadSceneMode.Single) return;
-                foreach (var g in EngineLoop.s_objects.Where(g => g.transform.m_parent == null && !g.m_keepOnLoad && !g.m_template).ToArray())
-                    EngineLoop.DestroyNow(g);
+                EngineLoop.DestroyRoots(g => !g.m_keepOnLoad && !g.m_template);
                 s_active = name;
             });
         }
