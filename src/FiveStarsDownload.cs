@@ -74,7 +74,7 @@ public class FiveStarsDownload : MonoBehaviour
 
                 yield return new WaitForEndOfFrame();
                 // 创建文件 判断文件是否已经存在
-                if (!System.IO.File.Exists(local_dir + zip_file_name))
+                if (System.IO.File.Exists(local_dir + zip_file_name))
                 {
                     System.IO.File.Delete(local_dir + zip_file_name);
                 }

@@ -153,10 +153,10 @@ public class GameInstall : SLua.NotiObject
             //网络加载
             if (is_loading_scene)
             {
-                // Counts frames since the scene load began, not real load progress; capped at 100.
-                // Example: 40 frames gives 0.85 + 0.4 * 0.25 = 0.95.
+                // Counts frames since the scene load began, not real load progress; capped at 100,
+                // which fills the bar. Example: 40 frames gives 0.85 + 0.4 * 0.15 = 0.91.
                 var percent = Mathf.Min(100, Time.frameCount - start_loadi_scene_frame);
-                str_progress_value = 0.85f + ((percent / 100f) * 0.25f);
+                str_progress_value = 0.85f + ((percent / 100f) * 0.15f);
                 str_main_infomation = string.Format("正在进入游戏{0}%", percent);
             }
             else

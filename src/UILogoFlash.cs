@@ -14,6 +14,16 @@ public class UILogoFlash : MonoBehaviour {
 		baseSprite = GetComponent<UITexture>();
 		UpdateShader();
 	}
+
+	void OnDestroy()
+	{
+		// The material that UpdateShader made goes with this component; the texture may be gone
+		// first, so its field is read as it is.
+		if (!ReferenceEquals(baseSprite, null))
+		{
+			Destroy(baseSprite.material);
+		}
+	}
 	
 	public void SetColor(Color32 _col)
 	{

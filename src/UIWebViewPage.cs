@@ -34,8 +34,12 @@ public class UIWebViewPage : MonoBehaviour
         }
         else
         {
-            WebViewWindows script = webObject.GetComponent<WebViewWindows>();
-            script.Stop();
+            // Nothing was opened on a panel closed before OpenUrl.
+            if (webObject != null)
+            {
+                WebViewWindows script = webObject.GetComponent<WebViewWindows>();
+                script.Stop();
+            }
         }
     }
 

@@ -55,7 +55,8 @@ public struct UniWebViewMessage {
 	public UniWebViewMessage(string rawMessage) :this() {
 		this.rawMessage = rawMessage;
 
-		string[] splited = rawMessage.Split(new string[] {"://"},StringSplitOptions.None);
+		// Only the first "://" separates the scheme, so links inside the path or arguments stay whole.
+		string[] splited = rawMessage.Split(new string[] {"://"},2,StringSplitOptions.None);
 		if (splited.Length >= 2) {
 			scheme = splited[0];
 			string str = string.Empty;

@@ -22,8 +22,7 @@ public class WeViewWechatLogin : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows the loading box; OnNavigationCompleted closes it, while OnNavigationFailed only logs
-    /// the code.
+    /// Shows the loading box; OnNavigationCompleted and OnNavigationFailed close it.
     /// </summary>
     public void OpenUrl(string _url)
     {
@@ -90,6 +89,11 @@ public class WeViewWechatLogin : MonoBehaviour
         tex.filterMode = FilterMode.Bilinear;
         // Apply uploads the pixels; without it the texture would not be shown.
         tex.Apply();
+        // The texture of the last call is no longer shown.
+        if (currTex != null)
+        {
+            Destroy(currTex);
+        }
         currTex = tex;
 
         // Set WebView texture
@@ -120,6 +124,7 @@ public class WeViewWechatLogin : MonoBehaviour
     {
         //Page Load Failed
         Debug.Log("OnNavigationFailed : errorcode: " + code);
+        UIViewportManager.Install.FinishedLoadingBox();
     }
 
     void OnReceiveMessage(WWebView webView, string message)

@@ -15,14 +15,16 @@ public class WebViewWindows : MonoBehaviour {
     public Transform bottom_right;
 
     private WWebView webView;
+    private Texture2D currTex = null;
 
     private string url = "https://www.baidu.com";
 
     /// <summary>
-    /// Pixels subtracted from the screen height when mapping mouse Y into page coordinates in
-    /// Update.
+    /// The web view area's top and left insets in screen pixels, set by OpenUrl; Update maps the
+    /// mouse from that area into page coordinates.
     /// </summary>
     private int margine = 30;
+    private int margine_left = 0;
 
     private int screen_widht = 100;
     private int screen_height = 100;
@@ -63,6 +65,8 @@ public class WebViewWindows : MonoBehaviour {
             int l = (int)ws_top_left.x;
             int b = (int)(ws_bottom_right.y);
             int r = (int)(Screen.width - ws_bottom_right.x);
+            margine = t;
+            margine_left = l;
 
             // Example: on a 1920x1080 screen with l=100, r=100, t=50, b=50, the area is 1720x980.
             screen_widht = Screen.width -  l - r;
@@ -145,7 +149,7 @@ public class WebViewWindows : MonoBehaviour {
         // background.
         if (InputTools.GetMouseState(ref mouse_state, ref deltaX))
         {
-            if (mouse_state != 0 && IsInputBackground())
+            if (mouse_state != 0 && webView != null && IsInputBackground())
             {
                 Vector2 position;
                 position = new Vector2();
@@ -153,10 +157,10 @@ public class WebViewWindows : MonoBehaviour {
                 Rect rect;
                 rect = new Rect(0,0, webView.GetActualWidth(), webView.GetActualHeight());
 
-                // Maps screen pixels to the page's actual size; Y is flipped and the margin is
-                // excluded, so clicks in the top margin give a negative Y.
-                position.x = Input.mousePosition.x * (rect.width / Screen.width);
-                position.y = (Screen.height - margine - Input.mousePosition.y) * (rect.height / (Screen.height - margine));
+                // Maps the area's screen pixels to the page's actual size; Y is flipped and the
+                // insets are excluded, so clicks above or left of the area give negative values.
+                position.x = (Input.mousePosition.x - margine_left) * (rect.width / screen_widht);
+                position.y = (Screen.height - margine - Input.mousePosition.y) * (rect.height / screen_height);
 
                 {
                     webView.InputEvent(mouse_state, deltaX, (int)position.x, (int)position.y);
@@ -192,6 +196,12 @@ public class WebViewWindows : MonoBehaviour {
         Texture2D texture = new Texture2D(webView.GetActualWidth(), webView.GetActualHeight(), TextureFormat.RGBA32, false);
         texture.filterMode = FilterMode.Trilinear;
         texture.Apply();
+        // The texture of the last call is no longer shown.
+        if (currTex != null)
+        {
+            Destroy(currTex);
+        }
+        currTex = texture;
         webBackground.mainTexture = texture;
 
         float size_scale = 720f / Screen.height;

@@ -167,6 +167,9 @@ public class FrameworkTests : IDisposable
         Write(Util.DataPath + "config.unity3d/Test.ini", "[A]\nb=1\n");
         Write(Util.DataPath + "lua.unity3d/main.lua", "return 1");
         Write(Path.Combine(root, "data/Lua/debug/debug.lua"), "return 2");
+        // Two scripts of one name in different folders do not stop the scan.
+        Write(Path.Combine(root, "data/Lua/a/same.lua"), "return 3");
+        Write(Path.Combine(root, "data/Lua/b/same.lua"), "return 3");
         FacadeManager.Install.Init();
         ResourceManager resource = ResourceManager.Install;
         GameObject parent = new GameObject("parent");
@@ -244,6 +247,33 @@ public class FrameworkTests : IDisposable
         File.Move(missing + ".away", missing);
         Assert.True(RunFor(() => view.Names.Contains("UPDATE_RESOURCE_ENDED"), 30));
         Assert.Equal("return 2", File.ReadAllText(Util.DataPath + "lua.unity3d/main.lua"));
+    }
+
+    [Fact]
+    public void DownloadsQueuedTogetherNameTheirOwnFileAndAFailureIsReported()
+    {
+        Write(Path.Combine(root, "server/a.bin"), new string('a', 3000000));
+        Write(Path.Combine(root, "server/b.bin"), new string('b', 5000000));
+        Environment.SetEnvironmentVariable("GAME_RESOURCE_URL", new Uri(Path.Combine(root, "server")).AbsoluteUri);
+        FacadeManager.Install.Init();
+        EngineLoop.Frame();
+        List<string> notices = new List<string>();
+        foreach (string name in new[] { "a.bin", "b.bin", "missing.bin" })
+        {
+            ThreadEvent ev = new ThreadEvent { Key = NotiConst.DOWNLOAD_START };
+            ev.evParams.Add(name);
+            ev.evParams.Add(Path.Combine(root, name));
+            ThreadManager.Install.AddEvent(ev, data => { lock (notices) notices.Add(data.evName + "=" + data.evParam); });
+        }
+        string[] Seen(string name) { lock (notices) return notices.Where(n => n.StartsWith(name + "=")).Select(n => n.Substring(name.Length + 1)).ToArray(); }
+
+        Assert.True(RunFor(() => Seen(NotiConst.DOWNLOAD_ENDED).Length == 2 && Seen(NotiConst.DOWNLOAD_FAILURE).Length == 1, 30));
+        Assert.Equal(new[] { "a.bin", "b.bin" }, Seen(NotiConst.DOWNLOAD_ENDED).Select(Path.GetFileName).OrderBy(n => n));
+        Assert.StartsWith(Path.Combine(root, "missing.bin") + "|", Seen(NotiConst.DOWNLOAD_FAILURE)[0]);
+        // Each progress notice, "file|speed|received|total", carries the total of the file it names.
+        foreach (string[] p in Seen(NotiConst.DOWNLOAD_PROGRESS).Select(n => n.Split('|')))
+            Assert.Equal(p[0].EndsWith("a.bin") ? "3000000" : "5000000", p[3]);
+        Assert.Equal(5000000, new FileInfo(Path.Combine(root, "b.bin")).Length);
     }
 
     [Fact]

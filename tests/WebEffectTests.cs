@@ -105,6 +105,20 @@ localPosition = (1,-0.5,0)
         page.CloseUrl();
         log = Logged(() => EngineLoop.Frame());
         Assert.DoesNotContain("OnNavigation", log);
+
+        // A press inside the area reaches the page at the area's own coordinates; a second
+        // panel, never opened, takes the same press and is closed without a fault.
+        background.gameObject.AddComponent<BoxCollider>().size = new Vector3(2, 1, 1);
+        var idle = NGUITools.AddChild(demo.gameObject, demo.prefabViewBox);
+        Input.mousePosition = new Vector3(460, 440, 0);
+        Input.SetMouseButton(0, true);
+        EngineLoop.Frame();
+        Input.SetMouseButton(0, false);
+        Assert.Equal(new[] { 1, 0, 100, 100 }, view.lastInput);
+        Assert.Empty(EngineLoop.Exceptions);
+        UnityEngine.Object.Destroy(idle);
+        EngineLoop.Frame();
+        Assert.Empty(EngineLoop.Exceptions);
     }
 
     [Fact]
@@ -128,7 +142,7 @@ localPosition = (1,-0.5,0)
     }
 
     [Fact]
-    public void WechatLoginKeepsTheLoadingBoxWhenThePageFails()
+    public void WechatLoginClosesTheLoadingBoxWhenThePageFails()
     {
         string dir = Start("LinuxPlayer");
         var login = new GameObject("Wechat").AddComponent<WeViewWechatLogin>();
@@ -138,8 +152,8 @@ localPosition = (1,-0.5,0)
         log += Logged(() => EngineLoop.RunUntil(() => All<UILoadingBox>().Length > 0, 50));
 
         Assert.Contains("OnNavigationFailed : errorcode: 404", log);
-        Assert.True(UIViewportManager.Install.IsLoading());
-        Assert.Single(All<UILoadingBox>());
+        Assert.False(UIViewportManager.Install.IsLoading());
+        Assert.Empty(All<UILoadingBox>());
     }
 
     [Fact]
@@ -150,6 +164,9 @@ localPosition = (1,-0.5,0)
         Assert.Equal("game", m.scheme);
         Assert.Equal("move/to", m.path);
         Assert.Equal(new Dictionary<string, string> { { "x", "3" }, { "name", "a b c" }, { "k", "1" } }, m.args);
+        // Only the first "://" ends the scheme: a link in the path or a value stays whole.
+        m = new UniWebViewMessage("game://open/http://a.b/?url=http://c.d/e");
+        Assert.Equal(new[] { "game", "open/http://a.b", "http://c.d/e" }, new[] { m.scheme, m.path, m.args["url"] });
 
         var a = new UniWebViewEdgeInsets(1, 2, 3, 4);
         Assert.True(a == new UniWebViewEdgeInsets(1, 2, 3, 4) && a != new UniWebViewEdgeInsets(4, 3, 2, 1));

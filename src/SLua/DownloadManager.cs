@@ -101,16 +101,17 @@ namespace SLua {
                 ev.Key = NotiConst.DOWNLOAD_START;
                 ev.evParams.Add(fields[0]);
                 ev.evParams.Add(tempFile);
-                // The callback runs on download threads: it only notes the time and the end.
-                bool ended = false;
+                // The callback runs on download threads: it only notes the time, the end and a failure.
+                bool ended = false, failed = false;
                 DateTime news = DateTime.UtcNow;
                 ThreadManager.Install.AddEvent(ev, (NotiData data) => {
                     news = DateTime.UtcNow;
                     ended |= data.evName == NotiConst.DOWNLOAD_ENDED;
+                    failed |= data.evName == NotiConst.DOWNLOAD_FAILURE;
                 });
                 // DOWNLOAD_ENDED may come before the file is flushed, so the MD5 decides; a size
                 // the server does not tell never ends, and then the MD5 after the timeout does.
-                while (!(ended && IsFresh(tempFile, fields[1])) && (DateTime.UtcNow - news).TotalSeconds < DownloadTimeout) {
+                while (!failed && !(ended && IsFresh(tempFile, fields[1])) && (DateTime.UtcNow - news).TotalSeconds < DownloadTimeout) {
                     yield return null;
                 }
                 if (!IsFresh(tempFile, fields[1])) {

@@ -162,7 +162,7 @@ namespace SLua
             IsConnecting = true;
             if (smartFox != null)
             {
-                if (smartFox.IsConnecting)
+                if (smartFox.IsConnecting || smartFox.IsConnected)
                 {
                     smartFox.Disconnect();
                 }
@@ -494,7 +494,7 @@ namespace SLua
             if (parameters == null || parameters.Size() <= 0)
             {
                 parameters = SFSObject.NewInstance();
-                parameters.PutUtfString("Date", System.DateTime.Now.ToString("yyyy-MM-dd HH:hh:mm"));
+                parameters.PutUtfString("Date", System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             }
             SFSObject _req = SFSObject.NewInstance();
             _req.PutInt(ParamKey.COMMAND_FROM, 0);

@@ -18,6 +18,7 @@ namespace SLua {
         public const string DOWNLOAD_START = "DOWNLOAD_START";
         public const string DOWNLOAD_PROGRESS = "DOWNLOAD_PROGRESS";
         public const string DOWNLOAD_ENDED = "DOWNLOAD_ENDED";
+        public const string DOWNLOAD_FAILURE = "DOWNLOAD_FAILURE";
         public const string RESOURCE_BUNDLE_LOAD = "RESOURCE_BUNDLE_LOAD";
         public const string RESOURCE_BUNDLE_UNLOAD = "RESOURCE_BUNDLE_UNLOAD";
 

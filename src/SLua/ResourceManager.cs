@@ -159,8 +159,8 @@ namespace SLua {
             // _ok is called only when a texture arrives; otherwise the caller never hears back.
             if (www.texture != null) {
                 _ok(www.texture);
-                www.Dispose();
             }
+            www.Dispose();
             yield return null;
         }
 
@@ -291,7 +291,9 @@ namespace SLua {
                         if (!lua_bytes.ContainsKey(_lua_name)) {
                             lua_bytes.Add(_lua_name, _bytes);
                         }
-                        _ok(_bytes);
+                        if (_ok != null) {
+                            _ok(_bytes);
+                        }
                     }
                 };
                 LoadFileBytes(AppConst.LuaBundleName, _lua_name, callback);
@@ -303,6 +305,10 @@ namespace SLua {
             // The bundle is loaded straight from Util.DataPath, outside AssetBundleManager, and
             // unloaded within the same call.
             AssetBundle bundle = AssetBundle.LoadFromFile(bundlePath);
+            // A bundle not in the data path, such as before the download, gives no callback.
+            if (bundle == null) {
+                return;
+            }
             TextAsset text = bundle.LoadAsset<TextAsset>(assetName);
             if (text != null && _ok != null) {
                 _ok(text.bytes);
@@ -361,10 +367,10 @@ namespace SLua {
             string[] dirs = Directory.GetDirectories(path);
             foreach (string filename in fileNames) {
                 string ext = Path.GetExtension(filename);
-                // The match is exact and case-sensitive, so ".LUA" files are not found. Two .lua
-                // files with the same name anywhere under the folder make Add throw.
+                // The match is exact and case-sensitive, so ".LUA" files are not found. Of two .lua
+                // files with the same name anywhere under the folder, the one found last is kept.
                 if (ext.Equals(".lua")) {
-                    files.Add(Path.GetFileName(filename), filename.Replace('\\', '/'));
+                    files[Path.GetFileName(filename)] = filename.Replace('\\', '/');
                 }
             }
             foreach (string dir in dirs) {

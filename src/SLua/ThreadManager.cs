@@ -32,8 +32,6 @@ namespace SLua {
         private Thread thread;
         private Action<NotiData> func;
         private ThreadSyncEvent m_SyncEvent;
-        private System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
-        private string currDownFile = string.Empty;
 
         public static ThreadManager Install {
             get { return FacadeManager.Install.Thread; }
@@ -93,20 +91,30 @@ namespace SLua {
         private void OnDownloadFile(List<object> evParams) {
             // evParams[0] is passed to GetResourceUrl, and evParams[1] is the local destination
             // path.
+            // The file name and the stopwatch belong to this download, so a download started
+            // while it runs does not change its notices.
             string url = evParams[0].ToString();
-            currDownFile = evParams[1].ToString();
+            string currDownFile = evParams[1].ToString();
             NotiData data = new NotiData("DOWNLOAD_START", currDownFile);
             if (m_SyncEvent != null) {
                 m_SyncEvent(data);
             }
             using (WebClient client = new WebClient()) {
-                sw.Start();
-                client.DownloadProgressChanged += ProgressChanged;
+                System.Diagnostics.Stopwatch sw = System.Diagnostics.Stopwatch.StartNew();
+                client.DownloadProgressChanged += (sender, e) => ProgressChanged(currDownFile, sw, e);
+                client.DownloadFileCompleted += (sender, e) => DownloadFileCompleted(currDownFile, e);
                 client.DownloadFileAsync(DownloadManager.Install.GetResourceUrl(url), currDownFile);
             }
         }
 
-        private void ProgressChanged(object sender, DownloadProgressChangedEventArgs e) {
+        private void DownloadFileCompleted(string currDownFile, System.ComponentModel.AsyncCompletedEventArgs e) {
+            // A failed download ends with "file|error" under DOWNLOAD_FAILURE.
+            if (e.Error != null && m_SyncEvent != null) {
+                m_SyncEvent(new NotiData("DOWNLOAD_FAILURE", currDownFile + "|" + e.Error.Message));
+            }
+        }
+
+        private void ProgressChanged(string currDownFile, System.Diagnostics.Stopwatch sw, DownloadProgressChangedEventArgs e) {
             // The payload is "file|speed|received|total", with speed in bytes per second: 2048
             // bytes after 0.5 s gives "4096".
             string speed = string.Format("{0}", (e.BytesReceived / sw.Elapsed.TotalSeconds).ToString("F0"));

@@ -77,8 +77,9 @@ namespace ICODES.STUDIO.Web
         // Drops the load in progress, so it neither completes nor fails.
         public void Stop() { loading = null; }
 
-        // No page to take mouse input.
-        public void InputEvent(int state, int deltaX, int x, int y) { }
+        // No page to take mouse input: the last event is kept as (state, deltaX, x, y).
+        public int[] lastInput { get; private set; }
+        public void InputEvent(int state, int deltaX, int x, int y) { lastInput = new[] { state, deltaX, x, y }; }
 
         void Load()
         {
