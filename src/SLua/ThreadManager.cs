@@ -90,8 +90,7 @@ namespace SLua {
 
         private void OnDownloadFile(List<object> evParams) {
             // evParams[0] is passed to GetResourceUrl, and evParams[1] is the local destination
-            // path.
-            // The file name and the stopwatch belong to this download, so a download started
+            // path. The file name and the stopwatch belong to this download, so a download started
             // while it runs does not change its notices.
             string url = evParams[0].ToString();
             string currDownFile = evParams[1].ToString();
