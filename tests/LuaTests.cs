@@ -6,12 +6,20 @@ using SLua;
 using UnityEngine;
 using Xunit;
 
-public class LuaTests
+public class LuaTests : IDisposable
 {
+    static string made;
+
+    public void Dispose()
+    {
+        if (made != null) try { Directory.Delete(made, true); } catch (IOException) { }
+        made = null;
+    }
+
     static string Setup()
     {
         EngineLoop.Reset();
-        string dir = Path.Combine(Path.GetTempPath(), "luatests_" + Guid.NewGuid().ToString("N"));
+        string dir = made = Path.Combine(Path.GetTempPath(), "luatests_" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dir);
         Environment.SetEnvironmentVariable("UNITY_IS_EDITOR", "0");
         return dir;

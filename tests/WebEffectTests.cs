@@ -9,7 +9,14 @@ using Xunit;
 
 public class WebEffectTests : IDisposable
 {
-    public void Dispose() { Environment.SetEnvironmentVariable("UNITY_PLATFORM", null); }
+    static string made;
+
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable("UNITY_PLATFORM", null);
+        if (made != null) try { Directory.Delete(made, true); } catch (IOException) { }
+        made = null;
+    }
 
     public class SpeedProbe : NcEffectBehaviour
     {
@@ -21,7 +28,7 @@ public class WebEffectTests : IDisposable
     static string Start(string platform)
     {
         EngineLoop.Reset();
-        string dir = Path.Combine(Path.GetTempPath(), "webtests_" + Guid.NewGuid().ToString("N"));
+        string dir = made = Path.Combine(Path.GetTempPath(), "webtests_" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dir);
         Environment.SetEnvironmentVariable("UNITY_PLATFORM", platform);
         Environment.SetEnvironmentVariable("UNITY_IS_EDITOR", "0");
