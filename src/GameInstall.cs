@@ -136,11 +136,11 @@ public class GameInstall : SLua.NotiObject
             {
                 // The update phase fills 0.25 to 0.75. Example: 512000 of 1024000 bytes gives 0.25
                 // + 0.5 * 0.5 = 0.5.
-                str_progress_value = 0.25f + ((float)(update_file_max_curr / (float)update_file_max_size) * 0.5f);
+                str_progress_value = 0.25f + ((update_file_max_curr / (float)update_file_max_size) * 0.5f);
             }
             else
             {
-                str_progress_value = 0.25f + ((float)(update_file_max_curr / (float)(1f)) * 0.5f);
+                str_progress_value = 0.25f + ((update_file_max_curr / 1f) * 0.5f);
             }
         }
         else if (loading_state == 2)

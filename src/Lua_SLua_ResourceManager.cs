@@ -23,7 +23,7 @@ public class Lua_SLua_ResourceManager : LuaObject
 			// manifest to load.
 			System.Collections.IEnumerator ret = self.Initialize();
 			pushValue(l, true);
-			pushValue(l, (object)ret);
+			pushValue(l, ret);
 			// Two values: the success flag and the enumerator.
 			return 2;
 		}
@@ -387,7 +387,7 @@ public class Lua_SLua_ResourceManager : LuaObject
 		{
 			pushValue(l, true);
 			// The ResourceManager that FacadeManager.Init created, null before Init.
-			pushValue(l, (UnityEngine.Object)SLua.ResourceManager.Install);
+			pushValue(l, SLua.ResourceManager.Install);
 			return 2;
 		}
 		catch (Exception e)

@@ -40,7 +40,7 @@ public class Lua_SLua_ThreadManager : LuaObject
 		{
 			pushValue(l, true);
 			// The ThreadManager that FacadeManager.Init created, null before Init.
-			pushValue(l, (UnityEngine.Object)SLua.ThreadManager.Install);
+			pushValue(l, SLua.ThreadManager.Install);
 			return 2;
 		}
 		catch (Exception e)

@@ -70,8 +70,7 @@ public class Lua_UIScoreObject : SLua.LuaObject
 		{
 			UIScoreObject uiscoreObject = (UIScoreObject)SLua.LuaObject.checkSelf(l);
 			SLua.LuaObject.pushValue(l, true);
-			// The cast to UnityEngine.Object selects the pushValue overload for Unity objects.
-			SLua.LuaObject.pushValue(l, (UnityEngine.Object)uiscoreObject.m_NumberMaker);
+			SLua.LuaObject.pushValue(l, uiscoreObject.m_NumberMaker);
 			result = 2;
 		}
 		catch (Exception e)
@@ -111,7 +110,7 @@ public class Lua_UIScoreObject : SLua.LuaObject
 		{
 			UIScoreObject uiscoreObject = (UIScoreObject)SLua.LuaObject.checkSelf(l);
 			SLua.LuaObject.pushValue(l, true);
-			SLua.LuaObject.pushValue(l, (UnityEngine.Object)uiscoreObject.m_NumberPrefab);
+			SLua.LuaObject.pushValue(l, uiscoreObject.m_NumberPrefab);
 			result = 2;
 		}
 		catch (Exception e)

@@ -71,9 +71,7 @@ public class UILabelFace : UILabel {
 		// Old sprites go first so that calling this again does not stack sprites.
 		ClearEmotions();
 		m_newEmotionText = string.Empty;
-		string str = text;
-
-		CutAndShowEmotionLabel(str);
+		CutAndShowEmotionLabel(text);
 
 		text = m_newEmotionText;
 		UpdateNGUIText();
@@ -193,8 +191,7 @@ public class UILabelFace : UILabel {
 	/// <returns>中心点坐标</returns>
 	private Vector3 CalcuEmotionSpritePosition(string str, int startIndex, float spriteWidth, float spriteHeight)
 	{
-		Vector3 spritePosition = GenBlankString(str, startIndex, spriteWidth, spriteHeight);
-		return spritePosition;
+		return GenBlankString(str, startIndex, spriteWidth, spriteHeight);
 	}
 	
 	/// <summary>
@@ -340,8 +337,7 @@ public class UILabelFace : UILabel {
 		float realEnWidth= realChWidth / 2;
 		// Spaces are taken as half the font size wide. Example: font 20 and sprite width 24 give
 		// ceil(24 / 10) = 3 spaces.
-		int needCountEn = Mathf.CeilToInt(spriteWidth / realEnWidth);
-		return needCountEn;
+		return Mathf.CeilToInt(spriteWidth / realEnWidth);
 	}
 	
 	private string GenBlank(int count)
@@ -400,8 +396,6 @@ public class UILabelFace : UILabel {
 	/// </summary>
 	private int CalcuLineIndex(BetterList<Vector3> vecList, BetterList<int> indicList, int index)
 	{
-		int intervalIndex = GetIndexFormIndices(index, indicList);
-		
 		int lineIndex = 0;
 		float y = 0f;
 		for(int i = 0; i < vecList.size; i++)

@@ -26,8 +26,7 @@ public class UniWebViewHelper {
     /// </remarks>
     public static int ConvertPixelToPoint(float pixel, bool width) {
         #pragma warning disable 
-        int point = (int)pixel;
-        return point;
+        return (int)pixel;
         #pragma warning restore
     }
 

@@ -71,7 +71,7 @@ namespace SLua
             {
                 return false;
             }
-            return ((UserVariable)(_room.GetVariable("IsUseGold"))).GetIntValue() > 0;
+            return _room.GetVariable("IsUseGold").GetIntValue() > 0;
         }
 
         public object GetRoomVariableCurr(string _key)
@@ -89,7 +89,7 @@ namespace SLua
             {
                 return null;
             }
-            return ((UserVariable)(_room.GetVariable(_key))).Value;
+            return _room.GetVariable(_key).Value;
         }
 
         public int GetMainCode()
