@@ -416,7 +416,7 @@ public class Lua_SLua_ResourceManager : LuaObject
 		addMember(l, IsDone);
 		addMember(l, UnloadAssetBundle);
 		addMember(l, ClearAssetBundle);
-		// Read-only property: the setter is null, and false makes it an instance member.
+		// Read-only property: the setter is null, and false makes it a static member.
 		addMember(l, "Install", get_Install, null, false);
 		// MonoBehaviour is set as the base type so inherited members resolve in Lua.
 		createTypeMetatable(l, null, typeof(SLua.ResourceManager), typeof(UnityEngine.MonoBehaviour));

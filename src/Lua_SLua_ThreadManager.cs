@@ -54,7 +54,7 @@ public class Lua_SLua_ThreadManager : LuaObject
 	{
 		getTypeTable(l, "SLua.ThreadManager");
 		addMember(l, AddEvent);
-		// Read-only instance property with no setter.
+		// Read-only static property with no setter.
 		addMember(l, "Install", get_Install, null, false);
 		createTypeMetatable(l, null, typeof(SLua.ThreadManager), typeof(UnityEngine.MonoBehaviour));
 	}
