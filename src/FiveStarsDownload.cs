@@ -157,7 +157,7 @@ public class FiveStarsDownload : MonoBehaviour
         // Builds the path shown to the player. Android and Windows get readable labels, not real
         // folders, so keep these branches in step with DownloadOutPathOnly.
         string disk = "c:/" + AppConst.AppName;
-        string AppName = "/五星牌路/" + _room_name + "/";
+        string room_dir = "/五星牌路/" + _room_name + "/";
 
         if (Application.platform == RuntimePlatform.Android)
         {
@@ -177,7 +177,7 @@ public class FiveStarsDownload : MonoBehaviour
             disk = Application.dataPath.Substring(0, last_index + 1);
         }
 
-        string out_path = disk + AppName + string.Format("第{0:D5}轮牌路.zip", _running);
+        string out_path = disk + room_dir + string.Format("第{0:D5}轮牌路.zip", _running);
 
         // Keeps separators uniform as forward slashes.
         out_path = out_path.Replace("\\", "/");
@@ -191,7 +191,7 @@ public class FiveStarsDownload : MonoBehaviour
     {
         // 平台不同 把文件存储到不同的地方
         string disk = "c:/" + AppConst.AppName;
-        string AppName = "/五星牌路/" + _room_name + "/";
+        string room_dir = "/五星牌路/" + _room_name + "/";
 
         // Picks the real folder written to. It must match the platform branches of
         // DownloadOutPath.
@@ -214,7 +214,7 @@ public class FiveStarsDownload : MonoBehaviour
             disk = Application.dataPath.Substring(0, last_index + 1);
         }
 
-        string out_path = disk + AppName;
+        string out_path = disk + room_dir;
 
         // The Windows desktop path uses backslashes, and this turns them into forward slashes.
         out_path = out_path.Replace("\\", "/");

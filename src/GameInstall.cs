@@ -20,7 +20,7 @@ public class GameInstall : SLua.NotiObject
     private int loading_handle_max = 100;
 
     // 提示语
-    private string str_main_infomation;
+    private string str_main_information;
     // 更新文件大小(总)
     private long update_file_max_size;
     // 更新文件大小(当前)
@@ -30,7 +30,7 @@ public class GameInstall : SLua.NotiObject
     // 当前下载文件已下载大小
     private long loading_file_size_curr;
     // 百分之几的加载进度（0 ~ 1）
-    private float str_progress_value;
+    private float progress_value;
     // 加载句柄数量(当前)
     private int loading_handle_curr;
     // 加载状态
@@ -41,7 +41,7 @@ public class GameInstall : SLua.NotiObject
     private float update_speed_time;
     // 开始加载场景
     private bool is_loading_scene;
-    private int start_loadi_scene_frame;// 开始加载场景的帧数
+    private int start_loading_scene_frame;// 开始加载场景的帧数
     // 跑点状态
     private int point_loading;
     private string point_loading_str_l = string.Empty;
@@ -70,8 +70,8 @@ public class GameInstall : SLua.NotiObject
         // Init facade manager
         SLua.FacadeManager.Install.Init();
         is_loading_scene = false;
-        str_progress_value = 0;
-        str_main_infomation = "正在进行资源版本检查";
+        progress_value = 0;
+        str_main_information = "正在进行资源版本检查";
         SLua.DownloadManager.Install.CheckExtractResource("Lobby", true);
         InvokeRepeating("RunningPointLoading", 0.15f, 0.25f);
     }
@@ -126,7 +126,7 @@ public class GameInstall : SLua.NotiObject
             //检查资源
             if (loading_handle_curr <= loading_handle_max)
             {
-                str_progress_value = (loading_handle_curr / (float)loading_handle_max) * 0.25f;
+                progress_value = (loading_handle_curr / (float)loading_handle_max) * 0.25f;
             }
         }
         else if (loading_state == 1)
@@ -136,11 +136,11 @@ public class GameInstall : SLua.NotiObject
             {
                 // The update phase fills 0.25 to 0.75. Example: 512000 of 1024000 bytes gives 0.25
                 // + 0.5 * 0.5 = 0.5.
-                str_progress_value = 0.25f + ((update_file_max_curr / (float)update_file_max_size) * 0.5f);
+                progress_value = 0.25f + ((update_file_max_curr / (float)update_file_max_size) * 0.5f);
             }
             else
             {
-                str_progress_value = 0.25f + ((update_file_max_curr / 1f) * 0.5f);
+                progress_value = 0.25f + ((update_file_max_curr / 1f) * 0.5f);
             }
         }
         else if (loading_state == 2)
@@ -155,14 +155,14 @@ public class GameInstall : SLua.NotiObject
             {
                 // Counts frames since the scene load began, not real load progress; capped at 100,
                 // which fills the bar. Example: 40 frames gives 0.85 + 0.4 * 0.15 = 0.91.
-                var percent = Mathf.Min(100, Time.frameCount - start_loadi_scene_frame);
-                str_progress_value = 0.85f + ((percent / 100f) * 0.15f);
-                str_main_infomation = string.Format("正在进入游戏{0}%", percent);
+                var percent = Mathf.Min(100, Time.frameCount - start_loading_scene_frame);
+                progress_value = 0.85f + ((percent / 100f) * 0.15f);
+                str_main_information = string.Format("正在进入游戏{0}%", percent);
             }
             else
             {
-                str_progress_value = 0.85f;
-                str_main_infomation = "获取服务器列表完成";
+                progress_value = 0.85f;
+                str_main_information = "获取服务器列表完成";
                 // Saves this run's handle count as the next launch's progress scale. The counter
                 // is reset at UPDATE_RESOURCE_START, so after an update this holds only the
                 // bundles loaded since then. This branch runs once, because the flag is set just
@@ -173,7 +173,7 @@ public class GameInstall : SLua.NotiObject
                     is_loading_scene = true;
                     // Backdated by one frame so the percentage is already above zero on the next
                     // Update.
-                    start_loadi_scene_frame = Time.frameCount - 1;
+                    start_loading_scene_frame = Time.frameCount - 1;
                     SLua.ResourceManager.Install.LoadScene("Login");
                 }
             }
@@ -192,19 +192,19 @@ public class GameInstall : SLua.NotiObject
         {
             case "EXTRACT_RESOURCE_START":
                 loading_state = 0;
-                str_main_infomation = "正在进行资源版本检查";
+                str_main_information = "正在进行资源版本检查";
                 break;
             case "EXTRACT_RESOURCE":
                 loading_handle_curr++;
-                str_main_infomation = string.Format("检查资源文件总数({0})", loading_handle_curr);
+                str_main_information = string.Format("检查资源文件总数({0})", loading_handle_curr);
                 break;
             case "EXTRACT_RESOURCE_ENDED":
-                str_main_infomation = "资源版本检查完成";
+                str_main_information = "资源版本检查完成";
                 break;
             case "UPDATE_RESOURCE_START":
                 loading_state = 1;
                 loading_handle_curr = 0;
-                str_main_infomation = "开始进行资源更新";
+                str_main_information = "开始进行资源更新";
                 break;
             case "UPDATE_RESOURCE_COUNT":
                 {
@@ -216,21 +216,21 @@ public class GameInstall : SLua.NotiObject
                 }
             //更新资源失败，开始重试
             case "UPDATE_RESOURCE_FAILURE":
-                str_main_infomation = "资源更新失败,重新加载中";
+                str_main_information = "资源更新失败,重新加载中";
                 break;
             case "UPDATE_RESOURCE_ENDED":
                 {
                     string curr_str = string.Format("{0}K", (update_file_max_curr / 1024f).ToString("F0"));
                     string total_str = string.Format("{0}K", (update_file_max_size / 1024f).ToString("F0"));
-                    str_main_infomation = string.Format("更新完成({0} / {1})", curr_str, total_str);
+                    str_main_information = string.Format("更新完成({0} / {1})", curr_str, total_str);
 
                     // A zero speed hides the speed label in OnGUI.
                     loading_file_speed = 0;
                     // State 2 leaves the progress value untouched in Update until main.lua
                     // finishes.
                     loading_state = 2;
-                    str_progress_value = 0.75f;
-                    str_main_infomation = string.Format("正在加载初始资源");
+                    progress_value = 0.75f;
+                    str_main_information = string.Format("正在加载初始资源");
                     SLua.FacadeManager.Install.DoMainLuaFile("main.lua", MainLuaFileFinished);
                     break;
                 }
@@ -254,7 +254,7 @@ public class GameInstall : SLua.NotiObject
 
                     string curr_str = string.Format("{0}K", (update_file_max_curr / 1024f).ToString("F0"));
                     string total_str = string.Format("{0}K", (update_file_max_size / 1024f).ToString("F0"));
-                    str_main_infomation = string.Format("正在更新({0} / {1})", curr_str, total_str);
+                    str_main_information = string.Format("正在更新({0} / {1})", curr_str, total_str);
                     break;
                 }
             case "DOWNLOAD_ENDED":
@@ -263,8 +263,8 @@ public class GameInstall : SLua.NotiObject
                 break;
             case "RESOURCE_BUNDLE_LOAD":
                 loading_handle_curr++;
-                str_main_infomation = string.Format("正在加载初始资源");
-                Debug.Log("downloading>>" + str_main_infomation);
+                str_main_information = string.Format("正在加载初始资源");
+                Debug.Log("downloading>>" + str_main_information);
                 break;
             case "NETWORK_CONNECT_START":
                 Debug.Log(Time.time + "-<<<NETWORK_CONNECT_START>>>");
@@ -279,8 +279,8 @@ public class GameInstall : SLua.NotiObject
 
     void MainLuaFileFinished()
     {
-        str_progress_value = 0.8f;
-        str_main_infomation = "正在获取服务器列表";
+        progress_value = 0.8f;
+        str_main_information = "正在获取服务器列表";
         SLua.NetworkManager.Install.TryConnect();
     }
 
@@ -296,7 +296,7 @@ public class GameInstall : SLua.NotiObject
         GUI.skin.label.fontSize = 12;
         GUI.skin.label.alignment = TextAnchor.MiddleCenter;
 
-        float width2 = Screen.width * str_progress_value;
+        float width2 = Screen.width * progress_value;
 
         GUI.color = Color.white;
 
@@ -314,7 +314,7 @@ public class GameInstall : SLua.NotiObject
 
         GUI.color = Color.white;
         GUI.skin.label.fontSize = 16;
-        GUI.Label(new Rect(0, Screen.height - 20, Screen.width, 20), point_loading_str_l + str_main_infomation + point_loading_str_r);
+        GUI.Label(new Rect(0, Screen.height - 20, Screen.width, 20), point_loading_str_l + str_main_information + point_loading_str_r);
 
         GUI.color = Color.white;
         GUI.skin.label.alignment = TextAnchor.MiddleLeft;

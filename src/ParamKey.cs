@@ -23,5 +23,5 @@ public class ParamKey
 	public const string USER_MD5 = "MD5";
 	public const string DEVICE_PLATFORM = "Platform";
 	public const string DEVICE_NAME = "DeviceName";
-	public const string DEVICE_IDENTIFIERI = "DeviceId";
+	public const string DEVICE_IDENTIFIER = "DeviceId";
 }

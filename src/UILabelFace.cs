@@ -170,7 +170,7 @@ public class UILabelFace : UILabel {
 			}
 		}
 		
-		int intervalIndex = GetIndexFormIndices(startIndex, indexList);
+		int intervalIndex = GetIndexFromIndices(startIndex, indexList);
 		int firstIndex = FindLineFirstIndex(vectList, intervalIndex);
 		// Breaks are inserted one entry before the line's first character, clamped to 0, so they
 		// land ahead of the sprite's line.
@@ -203,7 +203,7 @@ public class UILabelFace : UILabel {
 		BetterList<Vector3> vectList = new BetterList<Vector3>();
 		BetterList<int> indexList = new BetterList<int>();
 		string tempStr = str.Substring(startIndex);
-		int needSize = CaculateBlankNeed(spriteWidth);
+		int needSize = CalculateBlankNeed(spriteWidth);
 		// Reserves width for the sprite by putting spaces in place of the code.
 		str = str.Replace(tempStr, GenBlank(needSize));
 		UpdateCharacterPosition(str, out vectList, out indexList);
@@ -229,11 +229,11 @@ public class UILabelFace : UILabel {
 		if(isWrap)
 		{
 			// After a wrap, x comes from the first character, so the sprite sits at the left edge.
-			ret = new Vector3(vectList[0].x, vectList[GetIndexFormIndices(tempStartIndex, indexList)].y, vectList[0].z);
+			ret = new Vector3(vectList[0].x, vectList[GetIndexFromIndices(tempStartIndex, indexList)].y, vectList[0].z);
 		}
 		else
 		{
-			ret = vectList[GetIndexFormIndices(tempStartIndex, indexList)];
+			ret = vectList[GetIndexFromIndices(tempStartIndex, indexList)];
 		}
 		
 		return ret;
@@ -301,15 +301,15 @@ public class UILabelFace : UILabel {
 			//找到表情起点
 			emoData = new EmotionData();
 			emoData.start_index = start_index;
-			int wavy_index = text.IndexOf("$", start_index);
+			int dollar_index = text.IndexOf("$", start_index);
 			// An unterminated code returns null. It stays as plain text, and no later code in the
 			// string is parsed.
-			if(wavy_index == -1)
+			if(dollar_index == -1)
 			{
 				return null;
 			}
-			emoData.sprite_name = text.Substring(start_index + 2, wavy_index - (start_index + 2));
-			emoData.end_index = wavy_index + 1;
+			emoData.sprite_name = text.Substring(start_index + 2, dollar_index - (start_index + 2));
+			emoData.end_index = dollar_index + 1;
 		}
 		return emoData;
 	}
@@ -317,7 +317,7 @@ public class UILabelFace : UILabel {
 	/// <summary>
 	/// Returns 0 when the index is absent, so callers then read the first character's position.
 	/// </summary>
-	private int GetIndexFormIndices(int index, BetterList<int> list)
+	private int GetIndexFromIndices(int index, BetterList<int> list)
 	{
 		for(int i = 0; i < list.size; i++ )
 		{
@@ -331,7 +331,7 @@ public class UILabelFace : UILabel {
 	/// <summary>
 	/// 计算表情所占的空格数
 	/// </summary>
-	private int CaculateBlankNeed(float spriteWidth)
+	private int CalculateBlankNeed(float spriteWidth)
 	{
 		float realChWidth = finalFontSize * transform.localScale.x;
 		float realEnWidth= realChWidth / 2;
@@ -354,8 +354,8 @@ public class UILabelFace : UILabel {
 	/// </summary>
 	private bool NeedWrap(BetterList<Vector3> vecList, BetterList<int> indicList, int startIndex, int endIndex)
 	{
-		int start = GetIndexFormIndices(startIndex, indicList);
-		int end = GetIndexFormIndices(endIndex, indicList);
+		int start = GetIndexFromIndices(startIndex, indicList);
+		int end = GetIndexFromIndices(endIndex, indicList);
 		if( vecList[start].y == vecList[end].y )
 		{
 			return false;
@@ -368,8 +368,8 @@ public class UILabelFace : UILabel {
 	/// </summary>
 	private bool CheckIfSameLine(BetterList<Vector3> vecList, BetterList<int> indicList, int firstIndex, int SecondIndex)
 	{
-		int first = GetIndexFormIndices(firstIndex, indicList);
-		int second = GetIndexFormIndices(SecondIndex, indicList);
+		int first = GetIndexFromIndices(firstIndex, indicList);
+		int second = GetIndexFromIndices(SecondIndex, indicList);
 		if(vecList[first].y == vecList[second].y)
 		{
 			return true;
@@ -413,7 +413,7 @@ public class UILabelFace : UILabel {
 	/// </summary>
 	private bool CheckIfIsLineFirstCharacter(BetterList<Vector3> vecList, BetterList<int> indicList, int index)
 	{
-		int intervalIndex = GetIndexFormIndices(index, indicList);
+		int intervalIndex = GetIndexFromIndices(index, indicList);
 		if(intervalIndex > 1)
 		{
 			if(vecList[intervalIndex].y == vecList[intervalIndex - 1].y)

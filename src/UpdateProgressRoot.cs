@@ -10,24 +10,24 @@ public class UpdateProgressRoot : NotiObject
 	
 	private string updateGroup = "group";
 	private string nextSceneName = "null";
-	private string str_main_infomation;
+	private string str_main_information;
 	private long update_file_max_size = 0;
 	private long update_file_max_curr = 0;
 	private long loading_file_speed = 0;
 	private long loading_file_size_curr = 0;
 	private int loading_handle_max = 100;
-	private float str_progress_value = 0.0f;
+	private float progress_value = 0.0f;
 	private int loading_handle_curr = 0;
 	private float update_speed_time = 0;
 	private bool is_loading_scene = false;
-	private int start_loadi_scene_frame = 0;
+	private int start_loading_scene_frame = 0;
 	
 	private int point_loading = 0;
 	private string point_loading_str_l = string.Empty;
 	private string point_loading_str_r = string.Empty;
 	private bool all_update_finished = false;
 	private bool all_text_show_finished = false;
-	private bool is_have_handle_udpate = false;
+	private bool is_have_handle_update = false;
 	private float show_info_time = default(float);
 
 	void Start ()
@@ -108,7 +108,7 @@ public class UpdateProgressRoot : NotiObject
 	void Update ()
 	{
 		show_info_time += Time.deltaTime;
-		if (!is_have_handle_udpate) {
+		if (!is_have_handle_update) {
 			// Without real size data the bar fills over 3 seconds from time alone; with it, the
 			// bar shows the smaller of elapsed time and downloaded share.
 			if (all_update_finished || update_file_max_size == 0 || update_file_max_curr == 0) {
@@ -131,10 +131,10 @@ public class UpdateProgressRoot : NotiObject
 			labelSpeedInfo.text = (str);
 		}
 
-		if (is_have_handle_udpate) {
+		if (is_have_handle_update) {
 			labelSpeedInfo.text = string.Empty;
 		}
-		labelLoadingInfo.text = str_main_infomation + point_loading_str_r;
+		labelLoadingInfo.text = str_main_information + point_loading_str_r;
 
 	}
 	void OnShowTextFinished ()
@@ -153,7 +153,7 @@ public class UpdateProgressRoot : NotiObject
 	void RealToNextScene ()
 	{
 	
-		if (!is_have_handle_udpate && all_text_show_finished && all_update_finished && !string.IsNullOrEmpty (nextSceneName) && nextSceneName != "null") {
+		if (!is_have_handle_update && all_text_show_finished && all_update_finished && !string.IsNullOrEmpty (nextSceneName) && nextSceneName != "null") {
 			HandleToNextScene ();
 		}
 	}
@@ -162,7 +162,7 @@ public class UpdateProgressRoot : NotiObject
 	{
 		// Once external progress is reported, Update stops driving the bar and the speed label is
 		// hidden.
-		is_have_handle_udpate = true;
+		is_have_handle_update = true;
 		if (all_update_finished) {
 			progressBarInfo.value = (float)_value;
 		}
@@ -192,17 +192,17 @@ public class UpdateProgressRoot : NotiObject
 		default:
 			break;
 		case "EXTRACT_RESOURCE_START":
-				str_main_infomation = ("正在检查版本更新,请稍候");
+				str_main_information = ("正在检查版本更新,请稍候");
 			break;
 		case "EXTRACT_RESOURCE":
 				loading_handle_curr++;
-				str_main_infomation = string.Format ("检查资源文件总数({0})", loading_handle_curr);
+				str_main_information = string.Format ("检查资源文件总数({0})", loading_handle_curr);
 			break;
 		case "EXTRACT_RESOURCE_ENDED":
 			break;
 		case "UPDATE_RESOURCE_START":
 				loading_handle_curr = 0;
-				str_main_infomation = ("正在检查版本更新");
+				str_main_information = ("正在检查版本更新");
 			break;
 		case "UPDATE_RESOURCE_COUNT":
 
@@ -212,19 +212,19 @@ public class UpdateProgressRoot : NotiObject
 				update_file_max_size = long.Parse (_data [1]);
 			break;
 		case "UPDATE_RESOURCE_FAILURE":
-				str_main_infomation = ("资源更新失败,重新加载中");
+				str_main_information = ("资源更新失败,重新加载中");
 			break;
 		case "UPDATE_RESOURCE_ENDED":
 				
-				string _max_UpdateSize = SLua.Util.ConvertBytes (update_file_max_curr);
-				string _string_UpdateSize = SLua.Util.ConvertBytes (update_file_max_size);
-				str_main_infomation = string.Format ("游戏资源包更新完成({0}/{1})", _max_UpdateSize, _string_UpdateSize);
+				string _curr_UpdateSize = SLua.Util.ConvertBytes (update_file_max_curr);
+				string _max_UpdateSize = SLua.Util.ConvertBytes (update_file_max_size);
+				str_main_information = string.Format ("游戏资源包更新完成({0}/{1})", _curr_UpdateSize, _max_UpdateSize);
 				
 				loading_file_speed = 0;
-				str_progress_value = 0.75f;
+				progress_value = 0.75f;
 				
 				// This replaces the completion text set just above.
-				str_main_infomation = string.Format ("正在加载游戏资源(不消耗流量)");
+				str_main_information = string.Format ("正在加载游戏资源(不消耗流量)");
 
 				OnUpdateFinished ();
 			break;
@@ -252,7 +252,7 @@ public class UpdateProgressRoot : NotiObject
 				string _str_progress_value = SLua.Util.ConvertBytes (update_file_max_curr);
 				string _max_progress_value = SLua.Util.ConvertBytes (update_file_max_size);
 				
-				str_main_infomation = string.Format ("正在更新游戏资源包({0}/{1})", _str_progress_value, _max_progress_value);
+				str_main_information = string.Format ("正在更新游戏资源包({0}/{1})", _str_progress_value, _max_progress_value);
 		
 			break;
 		case "DOWNLOAD_ENDED":
@@ -261,7 +261,7 @@ public class UpdateProgressRoot : NotiObject
 
 		case "RESOURCE_BUNDLE_LOAD":
 				loading_handle_curr++;
-				Debug.Log ("downloading>>" + str_main_infomation);
+				Debug.Log ("downloading>>" + str_main_information);
 			break;
 
 		case "NETWORK_CONNECT_START":

@@ -23,10 +23,10 @@ public class WebViewWindows : MonoBehaviour {
     /// The web view area's top and left insets in screen pixels, set by OpenUrl; Update maps the
     /// mouse from that area into page coordinates.
     /// </summary>
-    private int margine = 30;
-    private int margine_left = 0;
+    private int margin_top = 30;
+    private int margin_left = 0;
 
-    private int screen_widht = 100;
+    private int screen_width = 100;
     private int screen_height = 100;
 
 
@@ -65,11 +65,11 @@ public class WebViewWindows : MonoBehaviour {
             int l = (int)ws_top_left.x;
             int b = (int)(ws_bottom_right.y);
             int r = (int)(Screen.width - ws_bottom_right.x);
-            margine = t;
-            margine_left = l;
+            margin_top = t;
+            margin_left = l;
 
             // Example: on a 1920x1080 screen with l=100, r=100, t=50, b=50, the area is 1720x980.
-            screen_widht = Screen.width -  l - r;
+            screen_width = Screen.width -  l - r;
             screen_height = Screen.height - t - b;
 
             // 测试用的，计算最后的宽高
@@ -83,7 +83,7 @@ public class WebViewWindows : MonoBehaviour {
                 width_scale = 1.21f;
                 height_scale = 1.21f;
             }
-            int web_width = (int)(screen_widht * size_scale * width_scale);
+            int web_width = (int)(screen_width * size_scale * width_scale);
             int web_height = (int)(screen_height * size_scale * height_scale);
             Debug.Log(string.Format("top={0}, left={1}, bottom={2}, right={3}   t_w={4}, t_h={5}", t, l, b, r, web_width, web_height));
             webView.Initialize(new Vector4(l,t, 0, 0), new Vector2(web_width, web_height));
@@ -159,8 +159,8 @@ public class WebViewWindows : MonoBehaviour {
 
                 // Maps the area's screen pixels to the page's actual size; Y is flipped and the
                 // insets are excluded, so clicks above or left of the area give negative values.
-                position.x = (Input.mousePosition.x - margine_left) * (rect.width / screen_widht);
-                position.y = (Screen.height - margine - Input.mousePosition.y) * (rect.height / screen_height);
+                position.x = (Input.mousePosition.x - margin_left) * (rect.width / screen_width);
+                position.y = (Screen.height - margin_top - Input.mousePosition.y) * (rect.height / screen_height);
 
                 {
                     webView.InputEvent(mouse_state, deltaX, (int)position.x, (int)position.y);
@@ -212,7 +212,7 @@ public class WebViewWindows : MonoBehaviour {
             width_scale = 1.21f;
             height_scale = 1.21f;
         }
-        webBackground.width = (int)(screen_widht * size_scale * width_scale);
+        webBackground.width = (int)(screen_width * size_scale * width_scale);
         webBackground.height = (int)(screen_height * size_scale * height_scale);
         return texture;
     }

@@ -54,7 +54,7 @@ public class BootTests : IDisposable
         var install = new GameObject("GameInstall").AddComponent<GameInstall>();
         install.progress_middle = new Texture2D(16, 20);
         var spy = new GameObject("spy").AddComponent<Spy>();
-        spy.Status = () => Field<string>(install, "str_main_infomation");
+        spy.Status = () => Field<string>(install, "str_main_information");
         var bars = new List<float>();
         Assert.True(EngineLoop.RunUntil(() =>
         {
@@ -144,7 +144,7 @@ public class BootTests : IDisposable
         UpdateProgressRoot screen = UpdateScreen();
         var texts = new List<string>();
         var spy = new GameObject("spy").AddComponent<Spy>();
-        spy.Status = () => Field<string>(screen, "str_main_infomation");
+        spy.Status = () => Field<string>(screen, "str_main_information");
         EngineLoop.Frame();
         UILabel info = Util.Child(screen.gameObject, "Anchor Center/Label Loading Info").GetComponent<UILabel>();
         UISlider bar = Util.Child(screen.gameObject, "Anchor Buttom Left/Progress Bar").GetComponent<UISlider>();

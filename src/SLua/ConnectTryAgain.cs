@@ -8,7 +8,7 @@ namespace SLua
 public class ConnectTryAgain : NotiObject
 {
 	private global::UILabel labelInfo;
-	private float displyTime;
+	private float displayTime;
 	private float currTime;
 
 	/// <summary>
@@ -63,8 +63,8 @@ public class ConnectTryAgain : NotiObject
 	
 	void Update ()
 	{
-		displyTime += Time.deltaTime;
-		labelInfo.text = string.Format ("服务器连接已断开!\n正在重新连接({0:F0})...", displyTime);
+		displayTime += Time.deltaTime;
+		labelInfo.text = string.Format ("服务器连接已断开!\n正在重新连接({0:F0})...", displayTime);
 
 		// A new connection attempt is made every 3 seconds while the box stays open.
 		currTime += Time.deltaTime;

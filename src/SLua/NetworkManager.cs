@@ -320,7 +320,7 @@ namespace SLua
             }
             _data.PutUtfString(ParamKey.DEVICE_PLATFORM, Util.PlatformName());
             _data.PutUtfString(ParamKey.DEVICE_NAME, UnityEngine.SystemInfo.deviceName + mobile);
-            _data.PutUtfString(ParamKey.DEVICE_IDENTIFIERI, UnityEngine.SystemInfo.deviceUniqueIdentifier);
+            _data.PutUtfString(ParamKey.DEVICE_IDENTIFIER, UnityEngine.SystemInfo.deviceUniqueIdentifier);
             smartFox.Send(new ExtensionRequest(RequestCode.GAME_CLIENT_LOGIN, NewParameters(_data), smartFox.LastJoinedRoom));
         }
 
@@ -408,11 +408,11 @@ namespace SLua
         {
             foreach (string _key in _data.GetKeys())
             {
-                SFSDataWrapper _warp = _data.GetData(_key);
-                SelfData.Put(_key, _warp);
-                if (_warp.Data != null)
+                SFSDataWrapper _wrapper = _data.GetData(_key);
+                SelfData.Put(_key, _wrapper);
+                if (_wrapper.Data != null)
                 {
-                    switch ((SFSDataType)_warp.Type)
+                    switch ((SFSDataType)_wrapper.Type)
                     {
                         case SFSDataType.BOOL:
                             smartFox.MySelf.SetVariable(new SFSUserVariable(_key, _data.GetBool(_key)));
