@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's asset and rendering types (Texture, Texture2D, RenderTexture, Material, Shader, Renderer, TextAsset, audio): blank placeholders that keep the values set on them.
+// Stand-in for UnityEngine's asset and rendering types (Texture, Texture2D, Material, Shader, Renderer, TextAsset, audio): blank placeholders that keep the values set on them.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -89,9 +89,9 @@ namespace UnityEngine
             Action<object> set = null;
             for (var t = target.GetType(); t != null && set == null; t = t.BaseType)
             {
-                const BindingFlags F = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
-                if (t.GetField(member, F) is FieldInfo f) { mt = f.FieldType; set = v => f.SetValue(target, v); }
-                else if (t.GetProperty(member, F) is PropertyInfo p && p.CanWrite) { mt = p.PropertyType; set = v => p.SetValue(target, v); }
+                const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+                if (t.GetField(member, Flags) is FieldInfo f) { mt = f.FieldType; set = v => f.SetValue(target, v); }
+                else if (t.GetProperty(member, Flags) is PropertyInfo p && p.CanWrite) { mt = p.PropertyType; set = v => p.SetValue(target, v); }
             }
             if (set == null) throw new FormatException(where + "no member " + member + " on " + target.GetType().Name);
             if (value.StartsWith("@"))
@@ -109,7 +109,7 @@ namespace UnityEngine
             set(Parse(value, mt, where));
         }
 
-        static float F(string s) => float.Parse(s.Trim(), CultureInfo.InvariantCulture);
+        static float ParseFloat(string s) => float.Parse(s.Trim(), CultureInfo.InvariantCulture);
 
         static object Parse(string v, Type t, string where)
         {
@@ -117,7 +117,7 @@ namespace UnityEngine
             if (v.StartsWith("\"") && v.EndsWith("\"") && v.Length >= 2) return Regex.Unescape(v.Substring(1, v.Length - 2));
             if (v.StartsWith("(") && v.EndsWith(")"))
             {
-                var f = v.Substring(1, v.Length - 2).Split(',').Select(F).ToArray();
+                var f = v.Substring(1, v.Length - 2).Split(',').Select(ParseFloat).ToArray();
                 float Get(int i) => i < f.Length ? f[i] : 0f;
                 if (t == typeof(Vector2)) return new Vector2(Get(0), Get(1));
                 if (t == typeof(Vector3)) return new Vector3(Get(0), Get(1), Get(2));

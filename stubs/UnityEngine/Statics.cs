@@ -21,7 +21,7 @@ namespace UnityEngine
         {
             int fps = Application.targetFrameRate > 0 ? Application.targetFrameRate : 30;
             deltaTime = 1f / fps;
-            s_time += (double)deltaTime;
+            s_time += deltaTime;
             frameCount++;
         }
         internal static void Reset() { s_time = 0; deltaTime = 0; frameCount = 0; }
@@ -77,14 +77,14 @@ namespace UnityEngine
     {
         static Dictionary<string, object> s_values;
         static string s_file;
-        static string File_ => Path.Combine(Application.persistentDataPath, "PlayerPrefs.txt");
+        static string FilePath => Path.Combine(Application.persistentDataPath, "PlayerPrefs.txt");
 
         static Dictionary<string, object> Values
         {
             get
             {
-                if (s_values != null && s_file == File_) return s_values;
-                s_file = File_;
+                if (s_values != null && s_file == FilePath) return s_values;
+                s_file = FilePath;
                 s_values = new Dictionary<string, object>();
                 if (File.Exists(s_file))
                     foreach (var line in File.ReadAllLines(s_file))
