@@ -10,7 +10,7 @@ using SLua;
 using UnityEngine;
 using Xunit;
 
-// Issue 3: messages, settings, resources, the update and audio, through FacadeManager.Init.
+// Messages, settings, resources, the update and audio, through FacadeManager.Init.
 public class FrameworkTests : IDisposable
 {
     public class RecordingView : NotiObject

@@ -182,6 +182,7 @@ public class UiTests : IDisposable
         var fx = Effect(new GameObject("Loose"), RenderQueueModifier.RenderType.FRONT);
         EngineLoop.Frames(2);
         Assert.All(fx.GetComponentsInChildren<Renderer>(), r => Assert.Equal(0, r.sortingOrder));
+        Assert.Empty(EngineLoop.Exceptions);
     }
 
     [Fact]
