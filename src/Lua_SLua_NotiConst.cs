@@ -206,6 +206,18 @@ public class Lua_SLua_NotiConst : LuaObject {
     }
     [MonoPInvokeCallback(typeof(LuaCSFunction))]
     [UnityEngine.Scripting.Preserve]
+    static public int get_DOWNLOAD_FAILURE(System.IntPtr l) {
+        try {
+            pushValue(l,true);
+            pushValue(l,SLua.NotiConst.DOWNLOAD_FAILURE);
+            return 2;
+        }
+        catch(Exception e) {
+            return error(l,e);
+        }
+    }
+    [MonoPInvokeCallback(typeof(LuaCSFunction))]
+    [UnityEngine.Scripting.Preserve]
     static public int get_RESOURCE_BUNDLE_LOAD(System.IntPtr l) {
         try {
             pushValue(l,true);
@@ -326,6 +338,7 @@ public class Lua_SLua_NotiConst : LuaObject {
         addMember(l,"DOWNLOAD_START", get_DOWNLOAD_START, null, false);
         addMember(l,"DOWNLOAD_PROGRESS", get_DOWNLOAD_PROGRESS, null, false);
         addMember(l,"DOWNLOAD_ENDED", get_DOWNLOAD_ENDED, null, false);
+        addMember(l,"DOWNLOAD_FAILURE", get_DOWNLOAD_FAILURE, null, false);
         addMember(l,"RESOURCE_BUNDLE_LOAD", get_RESOURCE_BUNDLE_LOAD, null, false);
         addMember(l,"RESOURCE_BUNDLE_UNLOAD", get_RESOURCE_BUNDLE_UNLOAD, null, false);
         addMember(l,"NETWORK_CONNECT_START", get_NETWORK_CONNECT_START, null, false);
